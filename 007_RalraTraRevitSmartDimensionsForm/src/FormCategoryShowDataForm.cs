@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using RalraTra.Collections;
+using RalraTra.Geometry;
+using Ac.Gui;
+using Autodesk.Revit.DB;
+using RalraTra.Revit.Extentions;
+using RalraTra.Utilities;
+using Ac.Controls;
+using NumberTextBox = RalraTra.Gui.Controls.NumberControl;
+using RalraTra.Revit.SmartDimensions.SmartDimFunctions;
+using RalraTra.Geometry.Angles;
+using RalraTra.Revit.UnitUtils;
+using RalraTra.Gui.Extentions;
+using Exception = System.Exception;
+
+namespace RalraTra.Revit.SmartDimensions.Forms {
+    public partial class FormCategoryShowDataForm : Form {
+
+        /// <summary>
+        /// Argument order differs from the callee's, which expects myLine before oneStart and
+        /// oneEnd. Match by position carefully when editing either signature.
+        /// </summary>
+        void TryDoSomething(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, XYZ oneStart, List<DimensionedElement> dimensionElements, Line myLine, XYZ oneEnd, List<Wall> masterWalls) {
+            // Passing by ref only rebinds this method's own parameter; if the callee swaps in a
+            // new list, the caller never sees it, only in-place changes to the original list.
+            GetWallEndsOrConnectingWallsOuterFaces(theOneWall, joinedWalls, dimTheOneWall, ref dimensionElements, myLine, oneStart, oneEnd, masterWalls);
+        }
+    }
+}
