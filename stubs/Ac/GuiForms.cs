@@ -7,8 +7,15 @@ namespace Ac.Gui.Forms
 {
     public static class Licenses
     {
-        /// <summary>Always false: no licence is valid on the stand-in. The fallback check is not run.</summary>
-        public static bool IsSpLicenceValid(Action checkSoftwarePotentialLicencing) => false;
+        /// <summary>
+        /// Always false: no licence is valid on the stand-in. The caller's own fallback check runs
+        /// first, as it does when no licence is found.
+        /// </summary>
+        public static bool IsSpLicenceValid(Action checkSoftwarePotentialLicencing)
+        {
+            checkSoftwarePotentialLicencing?.Invoke();
+            return false;
+        }
     }
 
     public static class ExceptionHandler

@@ -110,11 +110,6 @@ namespace Autodesk.Revit.DB
         public ArgumentsInconsistentException(string message) : base(message) { }
     }
 
-    public class InvalidOperationException : System.InvalidOperationException
-    {
-        public InvalidOperationException(string message) : base(message) { }
-    }
-
     public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
     {
         public ElementId(long id) { Value = id; }
