@@ -1,19 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using RalraTra.Collections;
-using RalraTra.Geometry;
-using Ac.Gui;
 using Autodesk.Revit.DB;
-using RalraTra.Revit.Extentions;
-using RalraTra.Utilities;
-using Ac.Controls;
-using NumberTextBox = RalraTra.Gui.Controls.NumberControl;
 using RalraTra.Revit.SmartDimensions.SmartDimFunctions;
-using RalraTra.Geometry.Angles;
-using RalraTra.Revit.UnitUtils;
-using RalraTra.Gui.Extentions;
-using Exception = System.Exception;
 
 namespace RalraTra.Revit.SmartDimensions.Forms {
     public partial class FormCategoryShowDataForm : Form {

@@ -1,6 +1,5 @@
 using RalraTra.BimCore.Enums;
 using RalraTra.BimCore.Models.Parameters;
-using RalraTra.ElementExtentions;
 using RalraTra.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
 

@@ -1,0 +1,12 @@
+namespace RalraTra.BimCore.Enums
+{
+    /// <summary>
+    /// Where a parameter comes from.
+    /// </summary>
+    public enum ParameterSource
+    {
+        Builtin,
+        Project,
+        Shared,
+    }
+}
