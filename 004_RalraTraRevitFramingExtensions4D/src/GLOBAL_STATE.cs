@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
 using RalraTra.Revit.FramingExtensions4D.Classes.DataClasses;
 
 namespace RalraTra.Revit.FramingExtensions4D
@@ -15,6 +17,41 @@ namespace RalraTra.Revit.FramingExtensions4D
         public static class FrameHostTypeEnum
         {
             public const FrameHostType Wood = FrameHostType.WallFrame;
+        }
+
+        /// <summary>
+        /// The folder of the settings shared by the tools, under the tool-name folder.
+        /// </summary>
+        public static string CommonSettingFolderName { get; set; } = "PelreLia CLT Installer";
+
+        /// <summary>
+        /// The categories of the hosts the running tool frames; with parts, their parts too.
+        /// </summary>
+        public static List<long> GetBuiltinCategoriesOfToolInt(bool withParts)
+        {
+            var categories = new List<long>();
+            switch (FRAME_HOST_TYPE)
+            {
+                case FrameHostType.WallFrame:
+                    categories.Add((long)BuiltInCategory.OST_Walls);
+                    break;
+                case FrameHostType.FloorFrame:
+                    categories.Add((long)BuiltInCategory.OST_Floors);
+                    break;
+                case FrameHostType.RoofFrame:
+                    categories.Add((long)BuiltInCategory.OST_Roofs);
+                    break;
+                default:
+                    categories.Add((long)BuiltInCategory.OST_Walls);
+                    categories.Add((long)BuiltInCategory.OST_Floors);
+                    categories.Add((long)BuiltInCategory.OST_Roofs);
+                    break;
+            }
+            if (withParts)
+            {
+                categories.Add((long)BuiltInCategory.OST_Parts);
+            }
+            return categories;
         }
     }
 }

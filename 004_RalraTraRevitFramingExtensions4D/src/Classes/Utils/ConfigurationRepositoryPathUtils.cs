@@ -1,11 +1,11 @@
 using RalraTra.CommonControls.UI.RepositoriesUI.RepositoryPath.View;
 using RalraTra.Utilities;
 using RalraTra.Utilities.AppDomainUtils;
+using AppDomainUtils = RalraTra.Utilities.AppDomainUtils;
 using System;
 using System.IO;
 using Ac.Mui;
 using RalraTra.CommonControls.Services;
-using RalraTra.Common.DTO;
 
 namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
 {

@@ -1,13 +1,8 @@
 #region Namespaces
 
 using Autodesk.Revit.DB;
-using RalraTra.Revit.Extentions.Common.Controls.Modify2MenuCommands.OrientationForm;
 using Autodesk.Revit.UI;
-using RalraTra.Revit.Extentions;
-using RalraTra.Revit.Extentions.Common.Controls;
 using RalraTra.Common;
-using RalraTra.CompoundStructureExtensions.Enums;
-using RalraTra.Revit.FramingExtensions4D.Classes.Framing.FramingDataClasses;
 
 #endregion
 namespace RalraTra.Revit.FramingExtensions4D.Classes.WorkShop {

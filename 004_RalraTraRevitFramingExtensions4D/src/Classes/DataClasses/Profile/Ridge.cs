@@ -1,0 +1,6 @@
+namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses.Profile
+{
+    public class Ridge
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public enum StudType
+    {
+        INVALID
+    }
+}

@@ -1,0 +1,6 @@
+namespace RalraTra.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.ViewModel
+{
+    public class ItemInJoinVm
+    {
+    }
+}

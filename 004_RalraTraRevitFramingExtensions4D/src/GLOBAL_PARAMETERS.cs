@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace RalraTra.Revit.FramingExtensions4D
+{
+    public static partial class GLOBAL_PARAMETERS
+    {
+        /// <summary>
+        /// The truss product keeps its settings in the fixed tool folder only.
+        /// </summary>
+        public static bool IsTruss { get; set; }
+
+        /// <summary>
+        /// The sub-folder of the default configurations.
+        /// </summary>
+        public static string CONF_PREFIX { get; set; } = "_default";
+
+        /// <summary>
+        /// The categories of the framing members (studs, plates, noggings).
+        /// </summary>
+        public static readonly List<long> allowedCategoriesInt = new List<long>
+        {
+            (long)BuiltInCategory.OST_StructuralFraming,
+            (long)BuiltInCategory.OST_StructuralColumns
+        };
+    }
+}

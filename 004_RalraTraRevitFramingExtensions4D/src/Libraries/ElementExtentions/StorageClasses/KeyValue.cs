@@ -1,0 +1,6 @@
+namespace RalraTra.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.IO;
+
+namespace RalraTra.Utilities
+{
+    public static partial class InputOutputUtilities
+    {
+        public static bool DirectoryExists(string path)
+        {
+            return !string.IsNullOrEmpty(path) && Directory.Exists(path);
+        }
+    }
+}

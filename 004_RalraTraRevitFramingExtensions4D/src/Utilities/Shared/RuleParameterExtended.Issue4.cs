@@ -1,0 +1,6 @@
+namespace RalraTra.Revit.FramingExtensions4D.Forms.RP
+{
+    public partial class RuleParameterExtended
+    {
+    }
+}
