@@ -1,3 +1,4 @@
+using System;
 using Autodesk.Revit.DB;
 
 namespace RalraTra.ElementUtils
@@ -5,11 +6,18 @@ namespace RalraTra.ElementUtils
     public static partial class ViewNameExtensions
     {
         /// <summary>
-        /// Renames the view; the host refuses a name already used or with prohibited characters.
+        /// Renames the view; a name the host refuses (used already, or with prohibited characters)
+        /// leaves the old name, which the caller sees by reading it back.
         /// </summary>
         public static void SetViewName(this View view, string name)
         {
-            view.Name = name;
+            try
+            {
+                view.Name = name;
+            }
+            catch (ArgumentException)
+            {
+            }
         }
 
         public static string GetViewName(this View view)
