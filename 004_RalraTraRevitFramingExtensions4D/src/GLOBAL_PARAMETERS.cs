@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using Autodesk.Revit.DB;
+using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace RalraTra.Revit.FramingExtensions4D
 {
@@ -23,5 +25,14 @@ namespace RalraTra.Revit.FramingExtensions4D
             (long)BuiltInCategory.OST_StructuralFraming,
             (long)BuiltInCategory.OST_StructuralColumns
         };
+
+        /// <summary>
+        /// The "Shop Drawing Configurations" folder of the tool folder, which the shop-drawing and
+        /// dimensioning configurations share as their parent.
+        /// </summary>
+        public static string GetRootFolderOfWorkshopAndDimensioning()
+        {
+            return Path.Combine(ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder(), "Shop Drawing Configurations");
+        }
     }
 }

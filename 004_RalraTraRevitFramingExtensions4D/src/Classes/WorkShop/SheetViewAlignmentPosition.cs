@@ -2,6 +2,8 @@
 
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using RalraTra.Revit.Extentions;
+using RalraTra.Revit.Extentions.Common.Controls;
 using RalraTra.Common;
 
 #endregion

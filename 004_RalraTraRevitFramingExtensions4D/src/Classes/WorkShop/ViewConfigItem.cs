@@ -4,6 +4,7 @@ using System;
 using System.Xml.Serialization;
 using RalraTra.Revit.FramingExtensions4D.Resources.ML;
 using RalraTra.ElementUtils;
+using RalraTra.WorkshopDrawings;
 
 namespace RalraTra.Revit.FramingExtensions4D.Classes.WorkShop
 {

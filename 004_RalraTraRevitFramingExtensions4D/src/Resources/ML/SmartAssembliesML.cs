@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Ac.Mui;
+using RalraTra.Revit.FramingExtensions4D;
 
 namespace RalraTra.Revit.FramingExtensions4D.Resources.ML
 {
@@ -19,7 +20,12 @@ namespace RalraTra.Revit.FramingExtensions4D.Resources.ML
             return Localization.GetString(key, defaultText);
         }
     }
+}
 
+// The keys sit in the tool's root namespace, so they are found before the smart-assemblies
+// tool's own namespace when the one suite assembly holds both.
+namespace RalraTra.Revit.FramingExtensions4D
+{
     /// <summary>
     /// The keys of the smart-assemblies texts.
     /// </summary>

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Xml.Serialization;
+using Ac.Gui.Forms;
 
 namespace RalraTra.Utilities.AppDomainUtils
 {
@@ -14,11 +16,11 @@ namespace RalraTra.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// The tool-name folder: the maker's folder and its add-ins folder; a tool may set its own.
+        /// The tool-name folder: the maker's folder and its add-ins folder.
         /// </summary>
         public static string GetToolNameFolderName()
         {
-            return ConfigAppDomain.GetValue("ApplicationData_ToolNameFolderName", Path.Combine("ALNEVAN", "Eklentiler"));
+            return Path.Combine("ALNEVAN", "Eklentiler");
         }
 
         public static string GetApplicationDataAndToolFolder()
@@ -32,6 +34,37 @@ namespace RalraTra.Utilities.AppDomainUtils
         public static string GetFolderNameInFolder(string folderName, string parentFolder, FileExistsAction fileExistsAction)
         {
             return Path.Combine(parentFolder, folderName);
+        }
+
+        /// <summary>
+        /// Null when the file is missing or unreadable; the error is shown only when asked for.
+        /// </summary>
+        public static object DeserializeXmlFromPath(Type type, string path, bool showError)
+        {
+            try
+            {
+                using (var reader = new StreamReader(path))
+                {
+                    return new XmlSerializer(type).Deserialize(reader);
+                }
+            }
+            catch (Exception ex)
+            {
+                if (showError)
+                {
+                    ExceptionHandler.Show(ex);
+                }
+                return null;
+            }
+        }
+
+        public static void SerializeXmlWithPath(object obj, string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (var writer = new StreamWriter(path))
+            {
+                new XmlSerializer(obj.GetType()).Serialize(writer, obj);
+            }
         }
     }
 }
