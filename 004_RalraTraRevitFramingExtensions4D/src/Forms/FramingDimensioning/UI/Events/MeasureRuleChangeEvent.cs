@@ -1,6 +1,5 @@
 #region Namespaces
 
-using RalraTra.Common.DelegateCommand;
 using Prism.Events;
 
 #endregion

@@ -3,7 +3,6 @@ using System.Windows.Input;
 using RalraTra.CommonControls.UI.TreeConfiguration.Classes;
 using RalraTra.Wpf.Extensions.Base;
 using RalraTra.Wpf.Extensions.EventsHandlers.WeakAction;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
 {
@@ -39,6 +38,12 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction) : base(addTabAction, removeTabAction)
         {
 
+        }
+
+        public MouseMoveChangeImageTabBase(WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction, WeakFunc<bool> canAddTab, WeakFunc<bool> canRemoveTab)
+            : base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
         }
 
         /// <summary>

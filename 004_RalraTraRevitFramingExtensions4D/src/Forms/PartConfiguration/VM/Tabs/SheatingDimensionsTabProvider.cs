@@ -1,9 +1,4 @@
-using System.Windows;
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
 using System.ComponentModel;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using RalraTra.Revit.FramingDimensioning.EditValueControlProviders;
 using Ac.Mui;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs

@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using RalraTra.CommonControls.UI.TreeConfiguration.Classes;
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
+using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using RalraTra.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs

@@ -1,6 +1,4 @@
 using RalraTra.CommonControls.UI.TreeConfiguration.Classes;
-using RalraTra.Revit.FramingExtensions4D.Classes.CNC;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RalraTra.Wpf.Extensions.EventsHandlers.WeakAction;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

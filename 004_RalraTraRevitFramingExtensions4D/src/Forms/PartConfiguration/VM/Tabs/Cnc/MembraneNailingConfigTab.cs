@@ -1,10 +1,5 @@
-using RalraTra.Revit.FramingExtensions4D.Classes.CNC;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RalraTra.Revit.FramingDimensioning;
 using Ac.Mui;
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
-using RalraTra.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc

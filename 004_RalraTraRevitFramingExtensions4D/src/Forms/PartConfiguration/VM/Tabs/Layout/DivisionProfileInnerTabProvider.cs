@@ -1,10 +1,6 @@
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
-using RalraTra.Revit.FramingExtensions4D.Classes.FramingModels;
 using System.ComponentModel;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RalraTra.Revit.FramingDimensioning;
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

@@ -1,9 +1,6 @@
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
 using System.ComponentModel;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RalraTra.Revit.FramingDimensioning;
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

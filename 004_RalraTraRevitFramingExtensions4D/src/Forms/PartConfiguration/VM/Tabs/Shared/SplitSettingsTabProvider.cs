@@ -1,6 +1,4 @@
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
 using System.ComponentModel;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Shared

@@ -1,12 +1,8 @@
 using RalraTra.CommonControls.UI.TreeConfiguration;
 using RalraTra.CommonControls.UI.TreeConfiguration.Classes;
-using RalraTra.Revit.FramingExtensions4D.Classes.FramingModels;
 using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
-using RalraTra.Revit.FramingExtensions4D.Classes.WindowUtils;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
 using Autodesk.Revit.DB;
 using RalraTra.Revit.FramingDimensioning;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using Ac.Mui;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V

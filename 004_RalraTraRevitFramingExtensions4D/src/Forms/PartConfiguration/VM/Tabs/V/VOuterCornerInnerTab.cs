@@ -1,8 +1,5 @@
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.ListEditParameters;
-using RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using RalraTra.Revit.FramingDimensioning;
 using Ac.Mui;
-using RalraTra.Revit.FramingDimensioning.Forms.EditValueModal;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
 {

@@ -1,0 +1,24 @@
+using System;
+using RalraTra.Wpf.Extensions.Base;
+
+namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
+{
+    /// <summary>
+    /// View model of a dimensioning dialog; CloseView asks its window to close with a result.
+    /// </summary>
+    public abstract class ViewModelBaseForDetails : NotifyPropertyChangedBase
+    {
+        public event Action<bool> Close;
+
+        /// <summary>
+        /// The result the dialog closed with; null while it is open.
+        /// </summary>
+        public bool? Result { get; private set; }
+
+        public void CloseView(bool result)
+        {
+            Result = result;
+            Close?.Invoke(result);
+        }
+    }
+}

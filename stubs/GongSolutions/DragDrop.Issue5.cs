@@ -1,0 +1,21 @@
+// Stand-in for the outside library GongSolutions.Wpf.DragDrop: the attached properties that make
+// an items control a drag source or a drop target.
+using System.Windows;
+
+namespace GongSolutions.Wpf.DragDrop
+{
+    public static class DragDrop
+    {
+        public static readonly DependencyProperty IsDragSourceProperty =
+            DependencyProperty.RegisterAttached("IsDragSource", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static readonly DependencyProperty IsDropTargetProperty =
+            DependencyProperty.RegisterAttached("IsDropTarget", typeof(bool), typeof(DragDrop), new PropertyMetadata(false));
+
+        public static bool GetIsDragSource(UIElement target) => (bool)target.GetValue(IsDragSourceProperty);
+        public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
+
+        public static bool GetIsDropTarget(UIElement target) => (bool)target.GetValue(IsDropTargetProperty);
+        public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
+    }
+}
