@@ -9,7 +9,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.C
         WoodLog,
         Siding,
         VerticalSiding,
-        Batting,
-        Nailer
+        Batting
     }
 }
