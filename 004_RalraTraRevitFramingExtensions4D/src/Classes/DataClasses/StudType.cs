@@ -1,7 +1,0 @@
-namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses
-{
-    public enum StudType
-    {
-        INVALID
-    }
-}

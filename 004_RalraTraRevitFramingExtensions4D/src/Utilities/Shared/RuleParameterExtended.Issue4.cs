@@ -1,6 +1,0 @@
-namespace RalraTra.Revit.FramingExtensions4D.Forms.RP
-{
-    public partial class RuleParameterExtended
-    {
-    }
-}
