@@ -1,5 +1,6 @@
 using RalraTra.BimCore.Enums;
 using RalraTra.BimCore.Models.Parameters;
+using RalraTra.ElementExtentions;
 using RalraTra.Revit.Extentions.Utilities;
 using Autodesk.Revit.DB;
 
