@@ -1,3 +1,4 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("RalraTra.Suite.Tests")]
+[assembly: InternalsVisibleTo("RalraTra.Suite.Example")]

@@ -58,6 +58,15 @@ namespace Autodesk.Revit.DB
         public abstract double Length { get; }
         public bool IsBound => true;
         public abstract Curve Clone();
+
+        /// <summary>Shortest distance from the point to the bound curve (its chord between the ends).</summary>
+        public double Distance(XYZ point)
+        {
+            XYZ a = GetEndPoint(0);
+            XYZ ab = GetEndPoint(1) - a;
+            double t = Math.Max(0, Math.Min(1, (point - a).DotProduct(ab) / ab.DotProduct(ab)));
+            return (a + ab * t).DistanceTo(point);
+        }
     }
 
     public partial class Line : Curve
@@ -231,6 +240,10 @@ namespace Autodesk.Revit.DB
     }
 
     public partial class ElementType : Element { }
+
+    public partial class FamilySymbol : ElementType { }
+
+    public enum StorageType { None, Integer, Double, String, ElementId }
 
     public partial class HostObject : Element { }
 
