@@ -1,6 +1,5 @@
 using Autodesk.Revit.UI;
 using RalraTra.Revit.Documentation.Commands;
-using RalraTra.Revit.Documentation.Commands.AddModifyElements;
 using RalraTra.Revit.Documentation.Core;
 using RalraTra.Revit.FramingDimensioning.Common.Executors;
 using RalraTra.Revit.FramingDimensioning.Plugin.Providers;

@@ -4,7 +4,6 @@ using RalraTra.Common.Excecutors.Implementations;
 using RalraTra.Common.UI;
 using RalraTra.Revit.Documentation.Commands;
 using RalraTra.Revit.Documentation.Core;
-using RalraTra.Revit.Documentation.UI.View.NumberingAndTags;
 using RalraTra.Revit.FramingDimensioning.Plugin.Providers;
 using RalraTra.Revit.SmartTags;
 using RalraTra.Revit.SmartTags.Commands.LinkedFiles;

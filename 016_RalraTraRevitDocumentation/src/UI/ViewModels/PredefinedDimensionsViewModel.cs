@@ -13,7 +13,7 @@ using System;
 using RalraTra.Revit.SmartViews.Starts;
 using RalraTra.Revit.Documentation.UI;
 using System.Windows.Controls;
-using SelvaRa;
+using Localization = Ac.Mui.Localization;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using RalraTra.Utilities.AppDomainUtils;

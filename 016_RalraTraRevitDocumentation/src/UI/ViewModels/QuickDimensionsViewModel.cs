@@ -4,7 +4,7 @@ using RalraTra.Revit.FramingDimensioning.Plugin.Providers;
 using RalraTra.Revit.FramingDimensioning.Plugin.Starts;
 using RalraTra.Revit.SmartDimensions.Commands;
 using RalraTra.Wpf.Controls.CustomControls.ToolTips;
-using SelvaRa;
+using Ac.Mui;
 using Autodesk.Revit.UI;
 using System.Collections.Generic;
 using System;
