@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Ac.Gui.Forms;
 using Autodesk.Revit.DB;
@@ -31,7 +32,7 @@ namespace RalraTra.Suite.Example
             var copy = doc.Add(new FamilyInstance { Name = "Copied stud", Category = framing, Host = wall });
             new StudInfo { StudUid = stud.UniqueId, FrameUid = wall.UniqueId }.SetToElement(copy);
             var plan = doc.Add(new ViewPlan { Name = "Level 1" });
-            doc.Add(new View3D { Name = "{3D}", ViewType = ViewType.ThreeD });
+            doc.Add(new View3D { Name = "3D View", ViewType = ViewType.ThreeD });
             plan.Show(wall);
             plan.Show(stud);
 
@@ -51,7 +52,14 @@ namespace RalraTra.Suite.Example
                 foreach (var tool in panel.CreateTaskActions())
                 {
                     Console.WriteLine($"  - {tool.Header}");
-                    tool.Execute(uiApp);
+                    try
+                    {
+                        tool.Execute(uiApp);
+                    }
+                    catch (FileNotFoundException ex) when (ex.FileName.StartsWith("Presentation"))
+                    {
+                        Console.WriteLine("    opens a WPF window, which does not run here");
+                    }
                 }
             }
 

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using Ac.Mui;
 
@@ -67,7 +66,7 @@ namespace Ac.Products
         /// <summary>Reads the definition beside the assembly; null when there is none.</summary>
         public static Package Load()
         {
-            string folder = Path.GetDirectoryName(InstalledPackageAnalizer.InstalledLocation(typeof(Package).Assembly.Location));
+            string folder = Path.GetDirectoryName(typeof(Package).Assembly.Location);
             string file = Path.Combine(folder, DefinitionFileName);
             if (!File.Exists(file))
                 return null;
@@ -124,21 +123,13 @@ namespace Ac.Products
         /// </summary>
         public static InstalledPackageBase GetInstalledPackage(Package package, string assemblyLocation)
         {
-            string folder = Path.GetDirectoryName(Path.GetFullPath(InstalledLocation(assemblyLocation)));
+            string folder = Path.GetDirectoryName(Path.GetFullPath(assemblyLocation));
             if (!string.Equals(folder, Path.GetFullPath(package.Folder), StringComparison.OrdinalIgnoreCase))
                 return null;
             var installed = package.Components.All
                 .Select(c => new InstalledComponent(c.Definition.Id, Path.Combine(folder, c.AssemblyFile)))
                 .Where(c => File.Exists(c.Location));
             return new InstalledPackageBase(package.Definition.Id, Localization.Language, new InstalledComponents(installed));
-        }
-
-        /// <summary>Where a loaded assembly was installed, also when a test host runs a shadow copy of it.</summary>
-        internal static string InstalledLocation(string assemblyLocation)
-        {
-            Assembly loaded = AppDomain.CurrentDomain.GetAssemblies()
-                .FirstOrDefault(a => !a.IsDynamic && string.Equals(a.Location, assemblyLocation, StringComparison.OrdinalIgnoreCase));
-            return loaded == null ? assemblyLocation : new Uri(loaded.CodeBase).LocalPath;
         }
     }
 }
