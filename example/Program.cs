@@ -32,7 +32,7 @@ namespace RalraTra.Suite.Example
             var copy = doc.Add(new FamilyInstance { Name = "Copied stud", Category = framing, Host = wall });
             new StudInfo { StudUid = stud.UniqueId, FrameUid = wall.UniqueId }.SetToElement(copy);
             var plan = doc.Add(new ViewPlan { Name = "Level 1" });
-            doc.Add(new View3D { Name = "3D View", ViewType = ViewType.ThreeD });
+            doc.Add(new ViewPlan { Name = "Level 2" });
             plan.Show(wall);
             plan.Show(stud);
 

@@ -28,18 +28,10 @@ namespace Autodesk.Revit.DB
         public XYZ Divide(double f) => new XYZ(X / f, Y / f, Z / f);
         public XYZ Negate() => new XYZ(-X, -Y, -Z);
         public double DotProduct(XYZ o) => X * o.X + Y * o.Y + Z * o.Z;
-        public XYZ CrossProduct(XYZ o) => new XYZ(Y * o.Z - Z * o.Y, Z * o.X - X * o.Z, X * o.Y - Y * o.X);
         public double GetLength() => Math.Sqrt(DotProduct(this));
         public XYZ Normalize() { double l = GetLength(); return l == 0 ? Zero : Divide(l); }
         public double DistanceTo(XYZ o) => Subtract(o).GetLength();
-        public bool IsZeroLength() => GetLength() < 1e-9;
-        public bool IsAlmostEqualTo(XYZ o) => IsAlmostEqualTo(o, 1e-9);
-        public bool IsAlmostEqualTo(XYZ o, double tolerance) => DistanceTo(o) <= tolerance;
-        public double AngleTo(XYZ o)
-        {
-            double c = DotProduct(o) / (GetLength() * o.GetLength());
-            return Math.Acos(Math.Max(-1, Math.Min(1, c)));
-        }
+        public bool IsAlmostEqualTo(XYZ o) => DistanceTo(o) <= 1e-9;
 
         public static XYZ operator +(XYZ a, XYZ b) => a.Add(b);
         public static XYZ operator -(XYZ a, XYZ b) => a.Subtract(b);
@@ -104,14 +96,6 @@ namespace Autodesk.Revit.DB
 
     public partial class Transform
     {
-        public static Transform Identity => new Transform { Origin = XYZ.Zero, BasisX = XYZ.BasisX, BasisY = XYZ.BasisY, BasisZ = XYZ.BasisZ };
-        public static Transform CreateTranslation(XYZ v) { var t = Identity; t.Origin = v; return t; }
-        public XYZ Origin { get; set; }
-        public XYZ BasisX { get; set; }
-        public XYZ BasisY { get; set; }
-        public XYZ BasisZ { get; set; }
-        public XYZ OfVector(XYZ v) => BasisX * v.X + BasisY * v.Y + BasisZ * v.Z;
-        public XYZ OfPoint(XYZ p) => Origin + OfVector(p);
     }
 
     public class ArgumentsInconsistentException : ArgumentException
@@ -119,7 +103,7 @@ namespace Autodesk.Revit.DB
         public ArgumentsInconsistentException(string message) : base(message) { }
     }
 
-    public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
+    public partial class ElementId : IEquatable<ElementId>
     {
         public ElementId(long id) { Value = id; }
         public ElementId(int id) { Value = id; }
@@ -127,12 +111,10 @@ namespace Autodesk.Revit.DB
 
         public static ElementId InvalidElementId => new ElementId(-1);
         public long Value { get; }
-        public int IntegerValue => (int)Value;
 
         public bool Equals(ElementId other) => other is not null && other.Value == Value;
         public override bool Equals(object obj) => Equals(obj as ElementId);
         public override int GetHashCode() => Value.GetHashCode();
-        public int CompareTo(ElementId other) => Value.CompareTo(other.Value);
         public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture);
@@ -140,26 +122,13 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInCategory : long
     {
-        INVALID = -1,
         OST_Walls = -2000011,
         OST_Floors = -2000032,
         OST_Roofs = -2000035,
-        OST_Ceilings = -2000038,
-        OST_Doors = -2000023,
-        OST_Windows = -2000014,
         OST_GenericModel = -2000151,
         OST_StructuralFraming = -2001320,
         OST_StructuralColumns = -2001330,
-        OST_StructuralFoundation = -2001300,
-        OST_Columns = -2000100,
         OST_Parts = -2002000,
-        OST_Rebar = -2009000,
-        OST_Assemblies = -2000267,
-        OST_Grids = -2000220,
-        OST_Levels = -2000240,
-        OST_Views = -2000279,
-        OST_Sheets = -2003100,
-        OST_RvtLinks = -2001352,
     }
 
     public partial class Category
@@ -180,33 +149,10 @@ namespace Autodesk.Revit.DB
     {
         private object _value;
 
-        public Parameter(string name, object value = null) { Definition = new Definition(name); _value = value; }
+        public Parameter(object value) { _value = value; }
 
-        public Definition Definition { get; }
         public bool HasValue => _value != null;
-        public bool IsReadOnly { get; set; }
         public string AsString() => _value?.ToString();
-        public string AsValueString() => _value is double d ? d.ToString(CultureInfo.InvariantCulture) : _value?.ToString();
-        public double AsDouble() => _value is IConvertible c ? c.ToDouble(CultureInfo.InvariantCulture) : 0;
-        public int AsInteger() => _value is IConvertible c ? c.ToInt32(CultureInfo.InvariantCulture) : 0;
-        public ElementId AsElementId() => _value as ElementId ?? ElementId.InvalidElementId;
-        public bool Set(string value) => SetValue(value);
-        public bool Set(double value) => SetValue(value);
-        public bool Set(int value) => SetValue(value);
-        public bool Set(ElementId value) => SetValue(value);
-
-        private bool SetValue(object value)
-        {
-            if (IsReadOnly) return false;
-            _value = value;
-            return true;
-        }
-    }
-
-    public partial class Definition
-    {
-        public Definition(string name) { Name = name; }
-        public string Name { get; }
     }
 
     public partial class Element
@@ -220,7 +166,6 @@ namespace Autodesk.Revit.DB
         public Document Document { get; internal set; }
         public Category Category { get; set; }
         public virtual string Name { get; set; } = "";
-        public bool IsValidObject => Document != null;
 
         public Parameter LookupParameter(string name)
         {
@@ -231,12 +176,10 @@ namespace Autodesk.Revit.DB
         /// <summary>Adds or replaces a parameter of this element (the host's shared-parameter binding).</summary>
         public Parameter AddParameter(string name, object value = null)
         {
-            var p = new Parameter(name, value);
+            var p = new Parameter(value);
             _parameters[name] = p;
             return p;
         }
-
-        public IEnumerable<Parameter> Parameters => _parameters.Values;
     }
 
     public partial class ElementType : Element { }
@@ -245,23 +188,17 @@ namespace Autodesk.Revit.DB
 
     public enum StorageType { None, Integer, Double, String, ElementId }
 
-    public partial class HostObject : Element { }
-
-    public partial class Wall : HostObject
+    public partial class Wall : Element
     {
         public Curve Location { get; set; }
     }
 
-    public partial class Floor : HostObject { }
+    public partial class Floor : Element { }
 
     public partial class FamilyInstance : Element
     {
         public Element Host { get; set; }
     }
-
-    public partial class Part : Element { }
-
-    public partial class AssemblyInstance : Element { }
 
     public partial class RevitLinkInstance : Element
     {
@@ -275,14 +212,10 @@ namespace Autodesk.Revit.DB
         public ElementId ElementId { get; }
     }
 
-    public enum ViewType { FloorPlan, CeilingPlan, Elevation, ThreeD, Section, DrawingSheet, Detail, Legend, Schedule }
-
     public partial class View : Element
     {
         private readonly HashSet<ElementId> _visible = new HashSet<ElementId>();
 
-        public ViewType ViewType { get; set; } = ViewType.FloorPlan;
-        public bool IsTemplate { get; set; }
 
         /// <summary>The host's view name rule: unique among the document's views, no braces.</summary>
         public override string Name
@@ -299,14 +232,10 @@ namespace Autodesk.Revit.DB
         }
 
         public void Show(Element element) => _visible.Add(element.Id);
-        public void Hide(Element element) => _visible.Remove(element.Id);
         public bool IsVisible(ElementId id) => _visible.Contains(id);
     }
 
-    public partial class View3D : View { }
-    public partial class ViewSheet : View { }
     public partial class ViewPlan : View { }
-    public partial class ViewSection : View { }
 
     public partial class Document
     {
@@ -314,9 +243,7 @@ namespace Autodesk.Revit.DB
         private long _nextId = 1000;
 
         public string Title { get; set; } = "Project1";
-        public string PathName { get; set; } = "";
         public bool IsLinked { get; set; }
-        public bool IsFamilyDocument { get; set; }
         public IEnumerable<Element> Elements => _elements;
 
         public T Add<T>(T element) where T : Element
@@ -325,12 +252,6 @@ namespace Autodesk.Revit.DB
             element.Document = this;
             _elements.Add(element);
             return element;
-        }
-
-        public void Delete(ElementId id)
-        {
-            var e = GetElement(id);
-            if (e != null) { _elements.Remove(e); e.Document = null; }
         }
 
         public Element GetElement(ElementId id) => id == null ? null : _elements.FirstOrDefault(e => e.Id == id);
@@ -357,12 +278,8 @@ namespace Autodesk.Revit.DB
         }
 
         public FilteredElementCollector WhereElementIsNotElementType() { _items = _items.Where(e => e is not ElementType); return this; }
-        public FilteredElementCollector WhereElementIsElementType() { _items = _items.Where(e => e is ElementType); return this; }
         public FilteredElementCollector OfClass(Type type) { _items = _items.Where(type.IsInstanceOfType); return this; }
-        public FilteredElementCollector OfCategory(BuiltInCategory category) { _items = _items.Where(e => e.Category?.BuiltInCategory == category); return this; }
         public ICollection<ElementId> ToElementIds() => _items.Select(e => e.Id).ToList();
-        public IList<Element> ToElements() => _items.ToList();
-        public Element FirstElement() => _items.FirstOrDefault();
         public IEnumerator<Element> GetEnumerator() => _items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

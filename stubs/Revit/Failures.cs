@@ -9,8 +9,6 @@ namespace Autodesk.Revit.DB
 
     public enum FailureResolutionType { Invalid, Default, CreateElements, DeleteElements, SkipElements, MoveElements, FixElements, DetachElements, QuitEditMode, UnlockConstraints, SetValue, SaveDocument, ShowElements, Others }
 
-    public enum FailureSeverity { None, Warning, Error, DocumentCorruption }
-
     public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed, Pending, Error, Proceed }
 
     public interface IFailuresPreprocessor
@@ -46,7 +44,6 @@ namespace Autodesk.Revit.DB
     {
         public FailureMessage(FailureDefinitionId id) { Id = id; }
         public FailureDefinitionId Id { get; }
-        public FailureSeverity Severity { get; set; } = FailureSeverity.Warning;
         public List<FailureResolutionType> AttemptedResolutions { get; } = new List<FailureResolutionType>();
     }
 
@@ -55,7 +52,6 @@ namespace Autodesk.Revit.DB
         internal FailureMessageAccessor(FailureMessage message) { Message = message; }
         internal FailureMessage Message { get; }
         public FailureDefinitionId GetFailureDefinitionId() => Message.Id;
-        public FailureSeverity GetSeverity() => Message.Severity;
     }
 
     public partial class FailuresAccessor
@@ -72,7 +68,6 @@ namespace Autodesk.Revit.DB
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages;
         public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) => failure.Message.AttemptedResolutions;
-        public void DeleteWarning(FailureMessageAccessor failure) => _messages.Remove(failure);
     }
 
     public partial class FailureHandlingOptions

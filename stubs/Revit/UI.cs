@@ -1,26 +1,15 @@
-// Stand-in for the host's UI API (Autodesk.Revit.UI, .UI.Selection, .Attributes,
-// .ApplicationServices): the running application, its active document, the selection, external
-// commands and TaskDialog, which keeps what it showed instead of opening a window.
+// Stand-in for the host's UI API (Autodesk.Revit.UI, .UI.Selection, .Attributes): the running
+// application, its active document, the selection, external commands and TaskDialog, which keeps
+// what it showed instead of opening a window.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI.Selection;
 
-namespace Autodesk.Revit.ApplicationServices
-{
-    public partial class Application
-    {
-        public string VersionNumber { get; set; } = "2024";
-        public string Language { get; set; } = "English_USA";
-    }
-}
-
 namespace Autodesk.Revit.Attributes
 {
     public enum TransactionMode { Manual, ReadOnly }
-
-    public enum RegenerationOption { Manual }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class TransactionAttribute : Attribute
@@ -29,12 +18,6 @@ namespace Autodesk.Revit.Attributes
         public TransactionMode Mode { get; }
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
-    public class RegenerationAttribute : Attribute
-    {
-        public RegenerationAttribute(RegenerationOption option) { Option = option; }
-        public RegenerationOption Option { get; }
-    }
 }
 
 namespace Autodesk.Revit.UI
@@ -60,7 +43,6 @@ namespace Autodesk.Revit.UI
         public UIApplication(UIDocument activeUIDocument) { ActiveUIDocument = activeUIDocument; }
 
         public UIDocument ActiveUIDocument { get; set; }
-        public Autodesk.Revit.ApplicationServices.Application Application { get; } = new Autodesk.Revit.ApplicationServices.Application();
     }
 
     public partial class UIDocument
