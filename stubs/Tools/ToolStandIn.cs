@@ -47,8 +47,6 @@ namespace RalraTra.ToolStandIns
 
         public Result Start(UIApplication uiApp, Action setSettingsPath, ActionExecutor actionExecutor, ModlessWindowDocumentChangingHelper modlessDialogHelper)
         {
-            if (modlessDialogHelper.IsDocumentChanged)
-                return Result.Cancelled;
             _actionExecutor = actionExecutor;
             return Run(uiApp, setSettingsPath);
         }

@@ -5,8 +5,8 @@ using System;
 namespace RalraTra.Common.UI
 {
     /// <summary>
-    /// Keeps the document a modeless window was opened on, so the window can tell when the user
-    /// has switched to another one.
+    /// Keeps the document a modeless window was opened on, for the tool it is handed to, until the
+    /// window's panel is disposed.
     /// </summary>
     public class ModlessWindowDocumentChangingHelper : IDisposable
     {
@@ -18,8 +18,6 @@ namespace RalraTra.Common.UI
             _uiApp = uiApp;
             _document = uiApp.ActiveUIDocument?.Document;
         }
-
-        public bool IsDocumentChanged => _uiApp == null || _uiApp.ActiveUIDocument?.Document != _document;
 
         public void Dispose()
         {
