@@ -10,7 +10,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class XYZ
     {
-        public XYZ() : this(0, 0, 0) { }
         public XYZ(double x, double y, double z) { X = x; Y = y; Z = z; }
 
         public double X { get; }
@@ -35,9 +34,7 @@ namespace Autodesk.Revit.DB
 
         public static XYZ operator +(XYZ a, XYZ b) => a.Add(b);
         public static XYZ operator -(XYZ a, XYZ b) => a.Subtract(b);
-        public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double f) => a.Multiply(f);
-        public static XYZ operator *(double f, XYZ a) => a.Multiply(f);
         public static XYZ operator /(XYZ a, double f) => a.Divide(f);
 
         public override string ToString() =>
@@ -47,8 +44,6 @@ namespace Autodesk.Revit.DB
     public abstract partial class Curve
     {
         public abstract XYZ GetEndPoint(int index);
-        public abstract double Length { get; }
-        public bool IsBound => true;
         public abstract Curve Clone();
 
         /// <summary>Shortest distance from the point to the bound curve (its chord between the ends).</summary>
@@ -74,9 +69,7 @@ namespace Autodesk.Revit.DB
             return new Line(start, end);
         }
 
-        public XYZ Origin => _start;
         public XYZ Direction => (_end - _start).Normalize();
-        public override double Length => _start.DistanceTo(_end);
         public override XYZ GetEndPoint(int index)
         {
             if (index == 0) return _start;
@@ -186,7 +179,7 @@ namespace Autodesk.Revit.DB
 
     public partial class FamilySymbol : ElementType { }
 
-    public enum StorageType { None, Integer, Double, String, ElementId }
+    public enum StorageType { None, Integer }
 
     public partial class Wall : Element
     {
@@ -272,11 +265,6 @@ namespace Autodesk.Revit.DB
             _items = document.Elements.Where(e => view.IsVisible(e.Id)).ToList();
         }
 
-        public FilteredElementCollector(Document document, ICollection<ElementId> ids)
-        {
-            _items = ids.Select(document.GetElement).Where(e => e != null).ToList();
-        }
-
         public FilteredElementCollector WhereElementIsNotElementType() { _items = _items.Where(e => e is not ElementType); return this; }
         public FilteredElementCollector OfClass(Type type) { _items = _items.Where(type.IsInstanceOfType); return this; }
         public ICollection<ElementId> ToElementIds() => _items.Select(e => e.Id).ToList();
@@ -287,5 +275,5 @@ namespace Autodesk.Revit.DB
 
 namespace Autodesk.Revit.DB.Structure
 {
-    public enum StructuralMaterialType { Undefined, Steel, Concrete, Wood, Other, PrecastConcrete, Generic, Aluminum }
+    public enum StructuralMaterialType { Steel, Concrete, Wood }
 }

@@ -9,7 +9,7 @@ using Autodesk.Revit.UI.Selection;
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Manual, ReadOnly }
+    public enum TransactionMode { Manual }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class TransactionAttribute : Attribute
@@ -22,11 +22,10 @@ namespace Autodesk.Revit.Attributes
 
 namespace Autodesk.Revit.UI
 {
-    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
+    public enum Result { Succeeded = 0 }
 
     public interface IExternalCommand
     {
-        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
     }
 
     public partial class ElementSet : List<Element> { }
@@ -53,7 +52,7 @@ namespace Autodesk.Revit.UI
         public View ActiveView { get; set; }
     }
 
-    public enum TaskDialogResult { None, Ok, Cancel, Retry, Yes, No, Close, CommandLink1, CommandLink2 }
+    public enum TaskDialogResult { Close }
 
     public partial class TaskDialog
     {
@@ -73,12 +72,11 @@ namespace Autodesk.Revit.UI
 
 namespace Autodesk.Revit.UI.Selection
 {
-    public enum ObjectType { Nothing, Element, PointOnElement, Edge, Face, LinkedElement }
+    public enum ObjectType { Element }
 
     public interface ISelectionFilter
     {
         bool AllowElement(Element elem);
-        bool AllowReference(Reference reference, XYZ position);
     }
 
     public partial class Selection

@@ -8,8 +8,6 @@ namespace RalraTra.CommonControls.UI.TreeConfiguration.Classes.Interfaces
 {
     public interface ITreeViewTabProvider
     {
-        string TAG { get; set; }
-        string DisplayName { get; set; }
     }
 }
 

@@ -6,7 +6,5 @@ namespace RalraTra.BimCore.Enums
     public enum ParameterSource
     {
         Builtin,
-        Project,
-        Shared,
     }
 }

@@ -1,19 +1,9 @@
-using Autodesk.Revit.DB;
-
 namespace RalraTra.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
 {
     /// <summary>
-    /// An element of the host document, or of the linked model shown by LinkInstance.
+    /// An element of the host document, or of a linked model.
     /// </summary>
     public class ElementOrLinkedElement
     {
-        public ElementOrLinkedElement(Element element, RevitLinkInstance linkInstance = null)
-        {
-            Element = element;
-            LinkInstance = linkInstance;
-        }
-
-        public Element Element { get; }
-        public RevitLinkInstance LinkInstance { get; }
     }
 }

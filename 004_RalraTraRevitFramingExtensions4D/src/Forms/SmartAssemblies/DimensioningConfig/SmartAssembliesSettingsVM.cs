@@ -78,10 +78,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningC
 
     public class VisibilityMainElementVM : NotifyPropertyChangedBase
     {
-        private bool _hideOtherElements;
-
-        public bool HideOtherElements { get => _hideOtherElements; set => SetProperty(ref _hideOtherElements, value); }
-
         /// <summary>
         /// Set once any visibility setting changes, so the settings are known to need saving.
         /// </summary>

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -14,14 +13,6 @@ namespace RalraTra.Wpf.Extensions.ObservableCollections
 
         public ObservableCollectionEx()
         {
-        }
-
-        public ObservableCollectionEx(IEnumerable<T> items) : base(items)
-        {
-            foreach (var item in this)
-            {
-                Subscribe(item);
-            }
         }
 
         protected override void InsertItem(int index, T item)

@@ -26,8 +26,6 @@ namespace RalraTra.Wpf.Extensions.EventsHandlers.WeakAction
             }
         }
 
-        public bool IsAlive => _staticAction != null || _target.IsAlive;
-
         public void Execute(T parameter)
         {
             if (_staticAction != null)
@@ -52,19 +50,6 @@ namespace RalraTra.Wpf.Extensions.EventsHandlers.WeakAction
         private readonly WeakReference _target;
         private readonly MethodInfo _method;
         private readonly Func<TResult> _staticFunc;
-
-        public WeakFunc(Func<TResult> func)
-        {
-            if (func.Target == null)
-            {
-                _staticFunc = func;
-            }
-            else
-            {
-                _target = new WeakReference(func.Target);
-                _method = func.Method;
-            }
-        }
 
         public TResult Execute()
         {

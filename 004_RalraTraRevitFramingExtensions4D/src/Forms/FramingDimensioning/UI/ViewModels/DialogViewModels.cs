@@ -26,11 +26,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
         private readonly Func<object> _loadConfiguration;
         private object _configuration;
 
-        public DimensionConfigurationMainViewModel(Func<object> loadConfiguration)
-        {
-            _loadConfiguration = loadConfiguration;
-        }
-
         public object Configuration { get => _configuration; private set => SetProperty(ref _configuration, value); }
 
         public void Load()
