@@ -2,7 +2,7 @@ using Autodesk.Revit.DB;
 
 namespace RalraTra.Geometry
 {
-    public static partial class XYZExtensions
+    public static class XYZExtensions
     {
         /// <summary>
         /// Two vectors are equal when their components match within the host's tolerance.

@@ -5,7 +5,7 @@ using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace RalraTra.Revit.FramingExtensions4D
 {
-    public static partial class GLOBAL_PARAMETERS
+    public static class GLOBAL_PARAMETERS
     {
         /// <summary>
         /// The truss product keeps its settings in the fixed tool folder only.

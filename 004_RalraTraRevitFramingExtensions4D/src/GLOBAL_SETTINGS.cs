@@ -1,6 +1,6 @@
 namespace RalraTra.Revit.FramingExtensions4D
 {
-    public static partial class GLOBAL_SETTINGS
+    public static class GLOBAL_SETTINGS
     {
         /// <summary>
         /// Shows every node of the settings tree, whatever the configuration hides.

@@ -6,7 +6,7 @@ using RalraTra.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace RalraTra.Revit.FramingExtensions4D
 {
-    public static partial class GLOBAL_STATE
+    public static class GLOBAL_STATE
     {
         /// <summary>
         /// The host of the running tool; the menu panels set it, the tabs read it.

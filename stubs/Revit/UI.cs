@@ -26,6 +26,7 @@ namespace Autodesk.Revit.UI
 
     public interface IExternalCommand
     {
+        Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements);
     }
 
     public partial class ElementSet : List<Element> { }
@@ -77,6 +78,7 @@ namespace Autodesk.Revit.UI.Selection
     public interface ISelectionFilter
     {
         bool AllowElement(Element elem);
+        bool AllowReference(Reference reference, XYZ position);
     }
 
     public partial class Selection

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace RalraTra.Utilities
 {
-    public static partial class InputOutputUtilities
+    public static class InputOutputUtilities
     {
         public static bool DirectoryExists(string path)
         {

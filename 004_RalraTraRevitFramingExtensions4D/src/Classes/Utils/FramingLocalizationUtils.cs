@@ -2,7 +2,7 @@ using Ac.Mui;
 
 namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
 {
-    public static partial class FramingLocalizationUtils
+    public static class FramingLocalizationUtils
     {
         /// <summary>
         /// Text of a key from the framing tools' language files; the default text, or the key,

@@ -3,7 +3,7 @@ using Ac.Mui;
 
 namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
 {
-    public static partial class LocalizedFileNameProvider
+    public static class LocalizedFileNameProvider
     {
         /// <summary>
         /// A picture with text on it comes in one file per language: "Name.png" in English,

@@ -5,7 +5,7 @@ using RalraTra.Revit.FramingExtensions4D.Classes.Mark;
 
 namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
 {
-    public static partial class StudTypeUtilities
+    public static class StudTypeUtilities
     {
         /// <summary>
         /// Caption of a stud type, looked up first for the configuration and material (e.g.

@@ -7,7 +7,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.AssemblyErrorReport
     /// <summary>
     /// The log of what went wrong while making assemblies and their views, for the error report.
     /// </summary>
-    public static partial class AssemblyErrorLoger
+    public static class AssemblyErrorLoger
     {
         public static List<AssemblyErrorReportItem> Items { get; } = new List<AssemblyErrorReportItem>();
 

@@ -6,7 +6,7 @@ using Autodesk.Revit.UI.Selection;
 
 namespace RalraTra.ElementUtils
 {
-    public static partial class SelectionUtils
+    public static class SelectionUtils
     {
         /// <summary>
         /// The selected elements of the given categories that the filter, when given, allows.

@@ -3,7 +3,7 @@ using Autodesk.Revit.DB;
 
 namespace RalraTra.ElementUtils
 {
-    public static partial class ViewNameExtensions
+    public static class ViewNameExtensions
     {
         /// <summary>
         /// Renames the view; a name the host refuses (used already, or with prohibited characters)

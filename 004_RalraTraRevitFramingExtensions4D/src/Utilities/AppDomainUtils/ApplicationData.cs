@@ -8,7 +8,7 @@ namespace RalraTra.Utilities.AppDomainUtils
     /// <summary>
     /// Folders of the tools under the user's ApplicationData.
     /// </summary>
-    public static partial class ApplicationData
+    public static class ApplicationData
     {
         public enum FileExistsAction
         {

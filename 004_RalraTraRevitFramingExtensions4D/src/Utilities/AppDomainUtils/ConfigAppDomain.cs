@@ -5,7 +5,7 @@ namespace RalraTra.Utilities.AppDomainUtils
     /// <summary>
     /// Settings shared by the tools loaded in one application domain.
     /// </summary>
-    public static partial class ConfigAppDomain
+    public static class ConfigAppDomain
     {
         public static string GetValue(string key, string defaultValue = "")
         {

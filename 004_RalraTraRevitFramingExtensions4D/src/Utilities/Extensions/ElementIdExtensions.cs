@@ -2,7 +2,7 @@ using Autodesk.Revit.DB;
 
 namespace RalraTra.Utilities.Extensions
 {
-    public static partial class ElementIdExtensions
+    public static class ElementIdExtensions
     {
         /// <summary>
         /// The id's value, long since the host's ids grew past int.

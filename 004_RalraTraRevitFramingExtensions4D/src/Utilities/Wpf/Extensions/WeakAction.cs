@@ -51,6 +51,19 @@ namespace RalraTra.Wpf.Extensions.EventsHandlers.WeakAction
         private readonly MethodInfo _method;
         private readonly Func<TResult> _staticFunc;
 
+        public WeakFunc(Func<TResult> func)
+        {
+            if (func.Target == null)
+            {
+                _staticFunc = func;
+            }
+            else
+            {
+                _target = new WeakReference(func.Target);
+                _method = func.Method;
+            }
+        }
+
         public TResult Execute()
         {
             if (_staticFunc != null)

@@ -28,6 +28,11 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewMo
 
         public object Configuration { get => _configuration; private set => SetProperty(ref _configuration, value); }
 
+        public DimensionConfigurationMainViewModel(Func<object> loadConfiguration)
+        {
+            _loadConfiguration = loadConfiguration;
+        }
+
         public void Load()
         {
             Configuration = _loadConfiguration();

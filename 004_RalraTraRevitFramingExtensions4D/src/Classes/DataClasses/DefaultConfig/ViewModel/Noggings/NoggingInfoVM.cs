@@ -6,7 +6,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
     /// <summary>
     /// One nogging row of a framing configuration; rows after the first are numbered.
     /// </summary>
-    public partial class NoggingInfoVM : RuleParameterExtendedProvider
+    public class NoggingInfoVM : RuleParameterExtendedProvider
     {
         public int Index { get; set; }
 
@@ -38,7 +38,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
     /// <summary>
     /// One block row of nogging; rows after the first are numbered.
     /// </summary>
-    public partial class NoggingBlockVm : RuleParameterExtendedProvider
+    public class NoggingBlockVm : RuleParameterExtendedProvider
     {
         public int Index { get; set; }
 

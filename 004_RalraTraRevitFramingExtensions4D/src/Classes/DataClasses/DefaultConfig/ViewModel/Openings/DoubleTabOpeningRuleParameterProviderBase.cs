@@ -7,7 +7,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
     /// An opening's settings shown on two tabs; some of its parameters hold the studs of the
     /// opening as nested providers.
     /// </summary>
-    public abstract partial class DoubleTabOpeningRuleParameterProviderBase : RuleParameterExtendedProvider
+    public abstract class DoubleTabOpeningRuleParameterProviderBase : RuleParameterExtendedProvider
     {
         public ObservableCollectionEx<RuleParameterExtended> RuleParameters { get; } = new ObservableCollectionEx<RuleParameterExtended>();
     }
