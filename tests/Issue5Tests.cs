@@ -21,7 +21,6 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    [Collection("GLOBAL_STATE")]
     public class Issue5Tests
     {
         private const string Pack = @"pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\";

@@ -18,10 +18,6 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    [CollectionDefinition("Issue6", DisableParallelization = true)]
-    public class Issue6Collection { }
-
-    [Collection("Issue6")]
     public class Issue6Tests
     {
         private static UIApplication NewApp(bool withLink = false)

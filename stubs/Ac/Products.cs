@@ -12,14 +12,12 @@ namespace Ac.Products
 {
     public class ItemDefinition
     {
-        public ItemDefinition(string id, string name)
+        public ItemDefinition(string id)
         {
             Id = id;
-            Name = name;
         }
 
         public string Id { get; }
-        public string Name { get; }
     }
 
     public class Component
@@ -74,8 +72,8 @@ namespace Ac.Products
             xml.Load(file);
             XmlElement root = xml.DocumentElement;
             var components = root.GetElementsByTagName("Component").Cast<XmlElement>()
-                .Select(c => new Component(new ItemDefinition(c.GetAttribute("Id"), c.GetAttribute("Name")), c.GetAttribute("Assembly")));
-            return new Package(new ItemDefinition(root.GetAttribute("Id"), root.GetAttribute("Name")), new Components(components), folder);
+                .Select(c => new Component(new ItemDefinition(c.GetAttribute("Id")), c.GetAttribute("Assembly")));
+            return new Package(new ItemDefinition(root.GetAttribute("Id")), new Components(components), folder);
         }
     }
 

@@ -5,6 +5,6 @@ namespace RalraTra.BimCore.Enums
     /// </summary>
     public enum ParameterSource
     {
-        Builtin,
+        Builtin
     }
 }

@@ -11,10 +11,6 @@ namespace RalraTra.Wpf.Extensions.ObservableCollections
     {
         public event PropertyChangedEventHandler ItemPropertyChanged;
 
-        public ObservableCollectionEx()
-        {
-        }
-
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);

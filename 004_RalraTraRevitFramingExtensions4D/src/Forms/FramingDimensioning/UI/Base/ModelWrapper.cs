@@ -1,12 +1,12 @@
-using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using RalraTra.Wpf.Extensions.Base;
 
 namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
 {
     /// <summary>
     /// Exposes the model's properties by name and tells bound views when one is set.
     /// </summary>
-    public class ModelWrapper<T> : INotifyPropertyChanged
+    public class ModelWrapper<T> : NotifyPropertyChangedBase
     {
         public ModelWrapper(T model)
         {
@@ -14,8 +14,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
         }
 
         public T Model { get; }
-
-        public event PropertyChangedEventHandler PropertyChanged;
 
         protected TValue GetValue<TValue>([CallerMemberName] string propertyName = null)
         {
@@ -26,11 +24,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
         {
             typeof(T).GetProperty(propertyName).SetValue(Model, value);
             OnPropertyChanged(propertyName);
-        }
-
-        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
 }
