@@ -7,6 +7,7 @@ using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 using RalraTra.Revit.Documentation.Core;
 using RalraTra.Revit.Documentation.Menu;
+using RalraTra.Revit.Documentation.UI.ViewModels;
 using RalraTra.Revit.Extentions.Forms;
 using RalraTra.Revit.FramingExtensions4D.Classes.DataClasses;
 using RalraTra.Revit.FramingExtensions4D.Classes.Selection;
@@ -22,14 +23,14 @@ namespace RalraTra.Suite.Example
     {
         private static void Main()
         {
-            var doc = new Document { Title = "Example" };
+            var doc = new Document();
             var framing = new Category(BuiltInCategory.OST_StructuralFraming, "Structural Framing");
             var walls = new Category(BuiltInCategory.OST_Walls, "Walls");
             var wall = doc.Add(new Wall { Name = "Wall 1", Category = walls, Location = Line.CreateBound(XYZ.Zero, new XYZ(10, 0, 0)) });
             doc.Add(new Wall { Name = "Wall 2", Category = walls, Location = Line.CreateBound(new XYZ(10, 0, 0), new XYZ(10, 8, 0)) });
-            var stud = doc.Add(new FamilyInstance { Name = "Stud", Category = framing, Host = wall });
+            var stud = doc.Add(new FamilyInstance { Name = "Stud", Category = framing});
             new StudInfo { StudUid = stud.UniqueId, FrameUid = wall.UniqueId }.SetToElement(stud);
-            var copy = doc.Add(new FamilyInstance { Name = "Copied stud", Category = framing, Host = wall });
+            var copy = doc.Add(new FamilyInstance { Name = "Copied stud", Category = framing});
             new StudInfo { StudUid = stud.UniqueId, FrameUid = wall.UniqueId }.SetToElement(copy);
             var plan = doc.Add(new ViewPlan { Name = "Level 1" });
             doc.Add(new ViewPlan { Name = "Level 2" });
@@ -43,7 +44,9 @@ namespace RalraTra.Suite.Example
             Console.WriteLine("Revit calls the documentation menu's start:");
             string message = "";
             var result = new cDocumentationMenu().Execute(new ExternalCommandData(uiApp), ref message, new ElementSet());
-            Console.WriteLine($"  {result}; the licence check refused, the menu did not open ({ExceptionHandler.Shown.Count} errors shown).");
+            bool panelMade = !(ViewsViewModel.Disposed && AssemblyViewsViewModel.Disposed && PredefinedDimensionsViewModel.Disposed
+                && QuickDimensionsViewModel.Disposed && NumberingAndTagsViewModel.Disposed && ImagesViewModel.Disposed && SheetsViewModel.Disposed);
+            Console.WriteLine($"  Result: {result}; a panel made: {(panelMade ? "yes" : "no")}; errors shown: {ExceptionHandler.Shown.Count}.");
 
             Console.WriteLine("Behind the gate, the panels the start creates, each tool clicked:");
             foreach (IMovableMenuViewMainVM panel in cDocumentationMenu.CreatePanels(uiApp))
@@ -51,7 +54,7 @@ namespace RalraTra.Suite.Example
                 Console.WriteLine($"  Panel: {panel.Title}");
                 foreach (var tool in panel.CreateTaskActions())
                 {
-                    Console.WriteLine($"  - {tool.Header}");
+                    Console.WriteLine($"  - group {tool.GroupName}: {tool.Header}");
                     try
                     {
                         tool.Execute(uiApp);

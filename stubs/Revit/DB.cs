@@ -188,10 +188,7 @@ namespace Autodesk.Revit.DB
 
     public partial class Floor : Element { }
 
-    public partial class FamilyInstance : Element
-    {
-        public Element Host { get; set; }
-    }
+    public partial class FamilyInstance : Element { }
 
     public partial class RevitLinkInstance : Element
     {
@@ -235,8 +232,6 @@ namespace Autodesk.Revit.DB
         private readonly List<Element> _elements = new List<Element>();
         private long _nextId = 1000;
 
-        public string Title { get; set; } = "Project1";
-        public bool IsLinked { get; set; }
         public IEnumerable<Element> Elements => _elements;
 
         public T Add<T>(T element) where T : Element

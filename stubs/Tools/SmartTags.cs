@@ -34,7 +34,7 @@ namespace RalraTra.Revit.SmartTags.Commands
 
     public class TagsUpdater : ToolStandIn
     {
-        public static void UpdateTags(UIApplication uiApp, bool selectedOnly) => Run(nameof(TagsUpdater));
+        public static void UpdateTags(UIApplication uiApp, bool selectedOnly) => Run(nameof(TagsUpdater) + (selectedOnly ? " selected" : " view"));
     }
 }
 

@@ -1,3 +1,6 @@
+using System;
+using System.Windows;
+
 namespace RalraTra.Wpf.Extensions
 {
     /// <summary>
@@ -11,10 +14,23 @@ namespace RalraTra.Wpf.Extensions
 namespace RalraTra.Wpf.Styles
 {
     /// <summary>
-    /// Created by the preloader so this library is loaded before its first use.
+    /// Created by the preloader: the first one puts the styles' resources in the application's
+    /// resources, where a window's FindResource finds them, and makes that application when the
+    /// host has none.
     /// </summary>
     public class WpfStylesPreload
     {
+        static WpfStylesPreload()
+        {
+            if (Application.Current == null)
+            {
+                new Application { ShutdownMode = ShutdownMode.OnExplicitShutdown };
+            }
+            Application.Current.Resources.MergedDictionaries.Add(new ResourceDictionary
+            {
+                Source = new Uri("/RalraTra.Suite;component/011_RalraTraWpfStyles/src/Styles.xaml", UriKind.Relative)
+            });
+        }
     }
 }
 

@@ -9,7 +9,7 @@ using System.Windows;
 namespace RalraTra.Revit.Documentation.UI
 {
     /// <summary>
-    /// The documentation menu: one group of tool buttons per panel.
+    /// The documentation menu: one box per panel, its tools group by group in the panel's order.
     /// </summary>
     public partial class MovableMenuView : Window
     {
@@ -19,7 +19,7 @@ namespace RalraTra.Revit.Documentation.UI
         {
             _uiApp = uiApp;
             InitializeComponent();
-            Panels.ItemsSource = panels.Select(p => new { p.Title, TaskActions = p.CreateTaskActions().ToList() }).ToList();
+            Panels.ItemsSource = panels.Select(p => new { p.Title, Groups = p.CreateTaskActions().GroupBy(t => t.GroupName).ToList() }).ToList();
             Closed += (s, e) =>
             {
                 foreach (IDisposable panel in panels.OfType<IDisposable>())

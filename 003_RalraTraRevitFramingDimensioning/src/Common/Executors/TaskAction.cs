@@ -5,7 +5,8 @@ using System;
 namespace RalraTra.Revit.FramingDimensioning.Common.Executors
 {
     /// <summary>
-    /// One tool of a menu panel: its caption, tooltip, icon and height, and the action it starts.
+    /// One tool of a menu panel: its caption, group, tooltip, icon and height, and the action it
+    /// starts.
     /// </summary>
     public class TaskAction
     {
@@ -15,12 +16,15 @@ namespace RalraTra.Revit.FramingDimensioning.Common.Executors
         {
             _action = action;
             Header = header;
+            GroupName = groupName;
             ToolTip = toolTip;
             BitmapSource = bitmapSource;
             Height = height;
         }
 
         public string Header { get; }
+
+        public string GroupName { get; }
 
         public CustomTooltip ToolTip { get; }
 

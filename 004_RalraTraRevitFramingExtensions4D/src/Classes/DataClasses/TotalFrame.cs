@@ -12,13 +12,11 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.DataClasses
     {
         public const string BracingGroupsParameterName = "RalraTra_BracingGroups";
 
-        public Element Host { get; }
         public CommonWallFrameInfo CommonWallFrameInfo { get; }
         public List<BracingGroupSegment> BracingGroupSegments { get; } = new List<BracingGroupSegment>();
 
         public TotalFrame(Element host)
         {
-            Host = host;
             if (host is Wall wall)
             {
                 CommonWallFrameInfo = new CommonWallFrameInfo(wall);

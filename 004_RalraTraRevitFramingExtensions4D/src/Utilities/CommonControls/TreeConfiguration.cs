@@ -20,13 +20,7 @@ namespace RalraTra.CommonControls.UI.TreeConfiguration.Classes
     {
         public TreeWindowVM(object settings)
         {
-            Settings = settings;
         }
-
-        /// <summary>
-        /// The settings object the tabs edit.
-        /// </summary>
-        public object Settings { get; }
 
         public ObservableCollectionEx<TreeViewNodeProvider> TreeNodes { get; } = new ObservableCollectionEx<TreeViewNodeProvider>();
     }

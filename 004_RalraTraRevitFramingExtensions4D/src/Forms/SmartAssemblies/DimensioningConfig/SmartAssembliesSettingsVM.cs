@@ -78,14 +78,8 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningC
 
     public class VisibilityMainElementVM : NotifyPropertyChangedBase
     {
-        /// <summary>
-        /// Set once any visibility setting changes, so the settings are known to need saving.
-        /// </summary>
-        public bool IsModified { get; private set; }
-
         public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
         {
-            IsModified = true;
         }
     }
 

@@ -10,14 +10,8 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
     {
         public event Action<bool> Close;
 
-        /// <summary>
-        /// The result the dialog closed with; null while it is open.
-        /// </summary>
-        public bool? Result { get; private set; }
-
         public void CloseView(bool result)
         {
-            Result = result;
             Close?.Invoke(result);
         }
     }

@@ -28,16 +28,16 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    public class Issue4Tests
+    public class FramingExtensionsClassesTests
     {
         private static FamilyInstance Stud(Document doc, Element host, BuiltInCategory category = BuiltInCategory.OST_StructuralFraming, string studUid = null)
         {
-            var stud = doc.Add(new FamilyInstance { Host = host, Category = new Category(category, "c") });
+            var stud = doc.Add(new FamilyInstance { Category = new Category(category, "c") });
             new StudInfo { StudUid = studUid ?? stud.UniqueId, FrameUid = host?.UniqueId }.SetToElement(stud);
             return stud;
         }
 
-        [Fact] // J05
+        [Fact]
         public void DimensionSideAndJoinBetweenItem_NamesPositionAndNotifies()
         {
             var item = new DimensionSideAndJoinBetweenItem { Position = DimensionElementsInViewPosition.Back };
@@ -48,7 +48,7 @@ namespace RalraTra.Suite.Tests
             Assert.Equal(new[] { "CreateDimensions" }, changed);
         }
 
-        [Fact] // J06
+        [Fact]
         public void OriginalTypeInfo_IsEqualByNameFamilyAndUid()
         {
             var info = new OriginalTypeInfoNotFoundInCurrentProject("Fam", "T", "uid", 1, 2);
@@ -59,7 +59,7 @@ namespace RalraTra.Suite.Tests
             Assert.False(info.IsEqaulTo((CommonTypeInfoBase)null));
         }
 
-        [Fact] // J07
+        [Fact]
         public void RotatedYTranslations_StartEndDeltaAndSide()
         {
             var t = new RotatedYCustomJoinItemTranslations(JoinItemRotatedPositionType.External);
@@ -73,14 +73,14 @@ namespace RalraTra.Suite.Tests
             Assert.Equal(JoinItemRotatedPositionType.Center, t.IsExternalInternal);
         }
 
-        [Fact] // J08
+        [Fact]
         public void LeftRightManager_SingleSegmentOnOneSideOnly()
         {
             Assert.True(new LeftRightManager(0, 1).IsTopOrBottomSegmentSingleOne());
             Assert.False(new LeftRightManager(1, 1).IsTopOrBottomSegmentSingleOne());
         }
 
-        [Fact] // J09
+        [Fact]
         public void EndLengthen_MovedToPointAndSettingsKeptByKey()
         {
             var e = EndLengthen.CreateOrSetToPoint(null, XYZ.Zero, XYZ.BasisX, 2);
@@ -93,7 +93,7 @@ namespace RalraTra.Suite.Tests
             Assert.Contains(">7<", e.Settings.SerializedSettings[0].Value);
         }
 
-        [Fact] // J10
+        [Fact]
         public void LeftRightSetters_MarkPerpendicularJoins()
         {
             Assert.IsType<EmptyLeftRightSetter>(LeftRightSetterFactory.Create(false, true, XYZ.BasisZ, true, false, true));
@@ -109,7 +109,7 @@ namespace RalraTra.Suite.Tests
             Assert.True(vertical.IsEndRight);
         }
 
-        [Fact] // J11
+        [Fact]
         public void StudAndCopiedFrameFilters_AcceptOnlyStuds()
         {
             var doc = new Document();
@@ -130,7 +130,7 @@ namespace RalraTra.Suite.Tests
             Assert.False(copiedFilter.AllowElement(plain));
         }
 
-        [Fact] // J12
+        [Fact]
         public void BraceGroupFilter_AcceptsOnlyBracingGroupMembersOfWallFrames()
         {
             var doc = new Document();
@@ -148,7 +148,7 @@ namespace RalraTra.Suite.Tests
             Assert.False(filter.AllowElement(wall));
         }
 
-        [Fact] // J14
+        [Fact]
         public void WallSelectionManager_ReturnsOnlyTheSelectedWalls()
         {
             var doc = new Document();
@@ -157,42 +157,45 @@ namespace RalraTra.Suite.Tests
             var wallFamily = doc.Add(new FamilyInstance { Category = new Category(BuiltInCategory.OST_Walls, "Walls") });
             var uiDoc = new UIDocument(doc);
             uiDoc.Selection.SetElementIds(new[] { wall.Id, floor.Id, wallFamily.Id });
+            var hostType = GLOBAL_STATE.FRAME_HOST_TYPE;
             GLOBAL_STATE.FRAME_HOST_TYPE = GLOBAL_STATE.FrameHostTypeEnum.Wood;
-            Assert.Equal(new[] { wall }, WallSelectionManager.GetWallsFromSelection(uiDoc));
-        }
-
-        [Fact] // J15
-        public void ConfigurationRepositoryPaths_FoldersDefaultsAndDelete()
-        {
-            GLOBAL_STATE.CommonSettingFolderName = "Issue4Tests " + Guid.NewGuid().ToString("N");
-            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "");
-            var tool = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
-            var repository = Path.Combine(tool, "repository");
             try
             {
-                Assert.Equal(ConfigurationRepositoryPathUtils.GetPathToCommonToolFolderNotChanging(), tool);
-                Assert.EndsWith(GLOBAL_STATE.CommonSettingFolderName, tool);
-                Assert.Equal(tool, FramingConfigurationPathConfigUtils.GetPathSettingsOld().GetPath());
-                Assert.Equal(Path.Combine(tool, "Framing Configurations", "_default"), ConfigurationRepositoryPathUtils.GetPathToFramingConfigurations());
-                Assert.Equal(Path.Combine(tool, "Shop Drawing Configurations", "Dimensioning Configurations", "_default"), ConfigurationRepositoryPathUtils.GetPathToFrameDimensioningConfigurationsMainFolder());
-                Assert.True(Directory.Exists(ConfigurationRepositoryPathUtils.GetOrCreatePathToSelectionFiltersConfigurations()));
-
-                Assert.True(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml(repository));
-                Assert.Equal(tool, ConfigurePathsController.Create().SetDirectoryPath(repository).GetActiveLocation());
-                Assert.False(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml(""));
-
-                ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "DOC");
-                Assert.Equal(Path.Combine(tool, "DOC"), ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder());
+                Assert.Equal(new[] { wall }, WallSelectionManager.GetWallsFromSelection(uiDoc));
             }
             finally
             {
-                ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "");
-                ConfigurationRepositoryPathUtils.DeleteDefaultFramingConfigurationsFolder();
+                GLOBAL_STATE.FRAME_HOST_TYPE = hostType;
             }
+        }
+
+        [Fact]
+        public void ConfigurationRepositoryPaths_FoldersDefaultsAndDelete()
+        {
+            using var toolFolder = new TempToolFolder();
+            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "");
+            var tool = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
+            var repository = Path.Combine(tool, "repository");
+            Assert.Equal(ConfigurationRepositoryPathUtils.GetPathToCommonToolFolderNotChanging(), tool);
+            Assert.EndsWith(GLOBAL_STATE.CommonSettingFolderName, tool);
+            Assert.Equal(tool, FramingConfigurationPathConfigUtils.GetPathSettingsOld().GetPath());
+            Assert.Equal(Path.Combine(tool, "Framing Configurations", "_default"), ConfigurationRepositoryPathUtils.GetPathToFramingConfigurations());
+            Assert.Equal(Path.Combine(tool, "Shop Drawing Configurations", "Dimensioning Configurations", "_default"), ConfigurationRepositoryPathUtils.GetPathToFrameDimensioningConfigurationsMainFolder());
+            Assert.True(Directory.Exists(ConfigurationRepositoryPathUtils.GetOrCreatePathToSelectionFiltersConfigurations()));
+
+            Assert.True(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml(repository));
+            Assert.Equal(tool, ConfigurePathsController.Create().SetDirectoryPath(repository).GetActiveLocation());
+            Assert.False(ConfigurationRepositoryPathUtils.CreateDefaultConfigurationFilesLocationUserSettingsPathXml(""));
+
+            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "DOC");
+            Assert.Equal(Path.Combine(tool, "DOC"), ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder());
+
+            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "");
+            ConfigurationRepositoryPathUtils.DeleteDefaultFramingConfigurationsFolder();
             Assert.False(Directory.Exists(tool));
         }
 
-        [Fact] // J16
+        [Fact]
         public void ViewConfigItem_SetViewName_RenamesFallsBackAndLogs()
         {
             var doc = new Document();
@@ -207,6 +210,33 @@ namespace RalraTra.Suite.Tests
             Assert.False(item.SetViewName(view, "Bad", "{"));
             Assert.Equal("Plan 1", view.Name);
             Assert.Contains(AssemblyErrorLoger.Items, i => i.Message.Contains("{Bad"));
+        }
+    }
+
+    /// <summary>
+    /// For one test, puts the tools' folder under a new temp folder instead of the user's
+    /// ApplicationData (a rooted common-settings folder name stands in place of the tool-name
+    /// folder); Dispose restores the settings and removes the folder.
+    /// </summary>
+    internal sealed class TempToolFolder : IDisposable
+    {
+        private readonly string _commonSettingFolderName = GLOBAL_STATE.CommonSettingFolderName;
+        private readonly string _subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductDOC3CLT");
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "RalraTra.Suite.Tests " + Guid.NewGuid().ToString("N"));
+
+        public TempToolFolder()
+        {
+            GLOBAL_STATE.CommonSettingFolderName = _folder;
+        }
+
+        public void Dispose()
+        {
+            GLOBAL_STATE.CommonSettingFolderName = _commonSettingFolderName;
+            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", _subProduct);
+            if (Directory.Exists(_folder))
+            {
+                Directory.Delete(_folder, true);
+            }
         }
     }
 }

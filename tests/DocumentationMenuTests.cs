@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using Ac.Gui.Forms;
 using Ac.Products;
 using Autodesk.Revit.DB;
@@ -18,13 +19,17 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    public class Issue6Tests
+    public class DocumentationMenuTests : IDisposable
     {
+        private readonly TempToolFolder _toolFolder = new TempToolFolder();
+
+        public void Dispose() => _toolFolder.Dispose();
+
         private static UIApplication NewApp(bool withLink = false)
         {
             var document = new Document();
             if (withLink)
-                document.Add(new RevitLinkInstance { LinkDocument = new Document { IsLinked = true } });
+                document.Add(new RevitLinkInstance { LinkDocument = new Document() });
             return new UIApplication(document);
         }
 
@@ -46,7 +51,7 @@ namespace RalraTra.Suite.Tests
         private static IEnumerable<string> In(string folder, params string[] tools) => tools.Select(t => t + "|" + folder);
 
         [Fact]
-        public void J35_Check_FindsProductAndComponent_UnknownOnesAreMissing()
+        public void Check_FindsProductAndComponent_UnknownOnesAreMissing()
         {
             Assert.True(CheckCurrentPackageAndSoftware.Check());
             Assert.Equal(CurrentComponentId.Id, CurrentComponent.InstalledComponent.Id);
@@ -55,14 +60,14 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J36_Views_EachToolInSmartViewsFolder()
+        public void Views_EachToolInSmartViewsFolder()
         {
             Assert.Equal(In("Smart Views", "SmartViewsGenerate single", "SmartViewsGenerate multi", "cViewsConfiguration",
                 "SmartViewsUpdate single", "SmartViewsUpdate multi", "cDeleteViews"), RunPanel<ViewsViewModel>(NewApp()));
         }
 
         [Fact]
-        public void J37_AssemblyViews_EachToolInSmartAssembliesFolder_ManageNotOpenedTwice()
+        public void AssemblyViews_EachToolInSmartAssembliesFolder_ManageNotOpenedTwice()
         {
             var uiApp = NewApp();
             new ManageAssembliesAsyncVM(uiApp);
@@ -73,7 +78,7 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J38_PredefinedDimensions_ToolsInSmartDimensionsFolder_ConfigurationInMainFolder()
+        public void PredefinedDimensions_ToolsInSmartDimensionsFolder_ConfigurationInMainFolder()
         {
             var expected = In("Smart Dimensions", "DimensionElementsInView")
                 .Concat(In("", "cDimensionElementsConfiguration"))
@@ -83,7 +88,7 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J39_QuickDimensions_EachToolInSmartSheetsFolder()
+        public void QuickDimensions_EachToolInSmartSheetsFolder()
         {
             Assert.Equal(In("Smart Sheets", "InsertDimension", "SmartDimensions", "DimensionLevels", "PreselectedWallsDimensioning",
                 "CommandPreselectedWallsDimensioningConfiguration", "CommandSameOrientationDimensioning", "CommandJoinDimensions",
@@ -91,19 +96,21 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J40_NumberingAndTags_SortMarkAndTagTools_LinkedFilesOnlyWithALink()
+        public void NumberingAndTags_ToolsInTheirGroups_SortMarkAndTagTools_LinkedFilesOnlyWithALink()
         {
+            var panel = (IMovableMenuViewMainVM)cDocumentationMenu.CreatePanels(NewApp(withLink: true)).OfType<NumberingAndTagsViewModel>().Single();
+            Assert.Equal(new[] { "1", "2", "3", "4", "5" }, panel.CreateTaskActions().Select(t => t.GroupName).Distinct());
             var expected = In("Sort Mark", "cSortGrids", "cSortElements", "cElementsBatchNumberingSetup", "cSortElementsByMarkOneByOne",
                     "cClearPreviousSortDataFromElements", "cCalculateElevations", "cCalculateCoordinates", "cWriteSwingDirection",
                     "cWriteHandFlipOrientation", "cWriteOrientation")
                 .Concat(In("Smart Views", "TagElementsInView", "cTagsConfiguration", "UpdateTagElementsInView", "DeleteTagsInView view",
-                    "TagSelectedElements", "TagsUpdater", "DeleteTagsInView selected")).ToList();
+                    "TagSelectedElements", "TagsUpdater selected", "DeleteTagsInView selected")).ToList();
             Assert.Equal(expected, RunPanel<NumberingAndTagsViewModel>(NewApp()));
             Assert.Equal(expected.Concat(In("Smart Views", "LinkedFilesConfig")), RunPanel<NumberingAndTagsViewModel>(NewApp(withLink: true)));
         }
 
         [Fact]
-        public void J41_Images_RebarToolsInSmartAssembliesFolder_QrInSortMarkFolder()
+        public void Images_RebarToolsInSmartAssembliesFolder_QrInSortMarkFolder()
         {
             var expected = In("Smart Assemblies", "cGenerateProjectRebarImages", "cRebarImageConfiguration", "cGenerateSelectedRebarImage", "cGenerateHostRebarImages")
                 .Concat(In("Sort Mark", "cQrBarcodeGenerator", "cImagesConfigurationFilesLocation"));
@@ -111,7 +118,7 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J42_Sheets_ToolsInSmartSheetsFolder_DistributionInMainFolder()
+        public void Sheets_ToolsInSmartSheetsFolder_DistributionInMainFolder()
         {
             var expected = In("Smart Sheets", "CommandCreateParameters", "cManageSheets", "cViewports")
                 .Concat(In("", "cPlaceSheet", "cDistributeViewsOnSheetConfiguration"));
@@ -119,7 +126,7 @@ namespace RalraTra.Suite.Tests
         }
 
         [Fact]
-        public void J43_Start_RefusedByTheLicence_NoPanelMade()
+        public void Start_RefusedByTheLicence_NoPanelMade()
         {
             new ViewsViewModel(new FramingSettingsPathsInjector()).Dispose();
             int errorsShown = ExceptionHandler.Shown.Count;
@@ -127,6 +134,15 @@ namespace RalraTra.Suite.Tests
             Assert.Equal(Result.Succeeded, new cDocumentationMenu().Execute(new ExternalCommandData(NewApp()), ref message, new ElementSet()));
             Assert.True(ViewsViewModel.Disposed);
             Assert.Equal(errorsShown, ExceptionHandler.Shown.Count);
+        }
+
+        [Fact]
+        public void Manifest_NamesTheBuiltAssemblyAndItsExternalCommand()
+        {
+            var assembly = typeof(cDocumentationMenu).Assembly;
+            var addIn = XDocument.Load(Path.Combine(Path.GetDirectoryName(assembly.Location), "RalraTra.Suite.addin")).Root.Element("AddIn");
+            Assert.Equal(Path.GetFileName(assembly.Location), addIn.Element("Assembly").Value);
+            Assert.True(typeof(IExternalCommand).IsAssignableFrom(assembly.GetType(addIn.Element("FullClassName").Value, true)));
         }
     }
 }

@@ -25,12 +25,12 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    public class Issue3Tests
+    public class SmartToolsAndExtentionsTests
     {
         private static Wall NewWall(double x0, double y0, double x1, double y1) =>
             new Wall { Location = Line.CreateBound(new XYZ(x0, y0, 0), new XYZ(x1, y1, 0)) };
 
-        [Fact] // J22
+        [Fact]
         public void LineAndReference_KeepsItsOwnCopyOfTheLine()
         {
             var line = Line.CreateBound(XYZ.Zero, new XYZ(3, 0, 0));
@@ -39,29 +39,20 @@ namespace RalraTra.Suite.Tests
             Assert.True(lr.L.GetEndPoint(1).IsAlmostEqualTo(new XYZ(3, 0, 0)));
         }
 
-        [Fact] // J23
+        [Fact]
         public void RebarImageOptionsProvider_DefaultsWithoutFile_ThenRoundTripsThroughTheFile()
         {
-            string sub = "Issue3Test-" + Guid.NewGuid().ToString("N");
-            string before = ConfigAppDomain.GetValue("ApplicationData_SubProductDOC3CLT");
-            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", sub);
+            using var toolFolder = new TempToolFolder();
+            ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", "Smart Assemblies");
             string root = GLOBAL_PARAMETERS.GetRootFolderOfWorkshopAndDimensioning();
-            try
-            {
-                Assert.Equal(new ImageGeneratorOptions().Width, new RebarImageOptionsProvider().Get().Width);
-                new RebarImageOptionsProvider().Persist(new ImageGeneratorOptions { Width = 300, Height = 200 });
-                Assert.True(File.Exists(Path.Combine(root, "Assemblies", "RebarImageConfiguration.xml")));
-                var read = new RebarImageOptionsProvider().Get();
-                Assert.Equal((300, 200), (read.Width, read.Height));
-            }
-            finally
-            {
-                ConfigAppDomain.SetValue("ApplicationData_SubProductDOC3CLT", before);
-                Directory.Delete(Path.GetDirectoryName(root), true);
-            }
+            Assert.Equal(new ImageGeneratorOptions().Width, new RebarImageOptionsProvider().Get().Width);
+            new RebarImageOptionsProvider().Persist(new ImageGeneratorOptions { Width = 300, Height = 200 });
+            Assert.True(File.Exists(Path.Combine(root, "Assemblies", "RebarImageConfiguration.xml")));
+            var read = new RebarImageOptionsProvider().Get();
+            Assert.Equal((300, 200), (read.Width, read.Height));
         }
 
-        [Fact] // J24
+        [Fact]
         public void ViewBoxFilter_PassesOnlyElementsVisibleInTheView()
         {
             var doc = new Document();
@@ -74,7 +65,7 @@ namespace RalraTra.Suite.Tests
             Assert.False(filter.Allow(hidden));
         }
 
-        [Fact] // J26
+        [Fact]
         public void FormCategoryShowDataForm_TakesJoinedWallAtOneEndAndOwnEndAtTheOther()
         {
             var wall = NewWall(0, 0, 10, 0);
@@ -90,7 +81,7 @@ namespace RalraTra.Suite.Tests
             Assert.True(list[1].Point.IsAlmostEqualTo(new XYZ(10, 0, 0)));
         }
 
-        [Fact] // J28
+        [Fact]
         public void TaggingConfigurationWrapper_ReadsAndWritesTheModelsName()
         {
             var model = new TaggingConfiguration { Name = "A" };
@@ -102,7 +93,7 @@ namespace RalraTra.Suite.Tests
             Assert.Equal(new[] { "Name" }, changed);
         }
 
-        [Fact] // J30
+        [Fact]
         public void RadiatorSymbolInfoAndSortMarkViewItem_ToString()
         {
             var symbol = new Document().Add(new FamilySymbol());
@@ -111,7 +102,7 @@ namespace RalraTra.Suite.Tests
                 new SortMarkViewItem { CurrentMark = "A", NewMark = "B", LastCalculatedSortMarkId = "7" }.ToString());
         }
 
-        [Fact] // J31
+        [Fact]
         public void ListViewItemSorterForDefaultIndexes_RestoresDefaultOrder()
         {
             var rows = new[] { 2, 0, 1 }.Select((d, i) => new ListViewFieldsOrderListClass(null, i, d, true)).ToList();
@@ -120,7 +111,7 @@ namespace RalraTra.Suite.Tests
             Assert.Equal(new[] { 1, 2, 0 }, rows.Select(r => r.currentIndex));
         }
 
-        [Fact] // J32
+        [Fact]
         public void ListViewFieldsTranslation_TranslatesOnlyTheGroupNamesOutsideEnglish()
         {
             Assert.Equal("Other", ListViewFieldsTranslation.TranslateGroupField("Other"));
@@ -137,7 +128,7 @@ namespace RalraTra.Suite.Tests
             }
         }
 
-        [Fact] // J33
+        [Fact]
         public void AdditionalCalculatedParamInfoUtils_BuildsAndRecognisesPseudoEntries()
         {
             Assert.True(AdditionalCalculatedParamInfoUtils.ConstructByConfigurationParamInfo().Uid.IsByConfigParam());
@@ -161,7 +152,7 @@ namespace RalraTra.Suite.Tests
 
         private static int RollbackDialogs() => TaskDialog.Shown.Count(d => d.Text.StartsWith("Cannot resolve failures"));
 
-        [Fact] // J34
+        [Fact]
         public void CantReplaceWarningSwallower_ContinuesOrRollsBackSilentlyOrWithDialog()
         {
             int dialogs = RollbackDialogs();

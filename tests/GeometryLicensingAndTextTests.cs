@@ -16,7 +16,7 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    public class Issue2Tests
+    public class GeometryLicensingAndTextTests
     {
         [Fact]
         public void LineComparer_EqualLinesCollapse_ReversedStayApart()

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
@@ -21,8 +22,12 @@ using Xunit;
 
 namespace RalraTra.Suite.Tests
 {
-    public class Issue5Tests
+    public class FramingExtensionsFormsTests : IDisposable
     {
+        private readonly FrameHostType _host = GLOBAL_STATE.FRAME_HOST_TYPE;
+        private readonly StructuralMaterialType _material = GLOBAL_STATE.TOOL_MATERIAL;
+        private readonly bool _openAllTree = GLOBAL_SETTINGS.OPEN_ALL_TREE;
+
         private const string Pack = @"pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\Forms\PartConfiguration\Resources\";
 
         private static void SetTool(FrameHostType host, StructuralMaterialType material, bool openAllTree = false)
@@ -32,7 +37,8 @@ namespace RalraTra.Suite.Tests
             GLOBAL_SETTINGS.OPEN_ALL_TREE = openAllTree;
         }
 
-        // J13
+        public void Dispose() => SetTool(_host, _material, _openAllTree);
+
         [Fact]
         public void AvailableHostsFilter_AcceptsOnlySupportedCategories()
         {
@@ -42,7 +48,6 @@ namespace RalraTra.Suite.Tests
             Assert.False(filter.AllowElement(new Element()));
         }
 
-        // J17
         [Fact]
         public void TreeNodesInfo_RoofSteel_TakesRoofTemplateAndBridging()
         {
@@ -76,7 +81,6 @@ namespace RalraTra.Suite.Tests
             holes.IsVisible = true;
             log.SetTo(tabs);
             Assert.True(holes.IsVisible);
-            GLOBAL_SETTINGS.OPEN_ALL_TREE = false;
         }
 
         [Fact]
@@ -86,7 +90,6 @@ namespace RalraTra.Suite.Tests
             var siding = TreeNodesInfoVM.GetSidingInfo(FrameHostType.WallFrame);
             Assert.False(siding.Ridge.IsVisible);
             Assert.False(siding.Brace.IsVisible);
-            SetTool(FrameHostType.WallFrame, StructuralMaterialType.Wood);
         }
 
         [Theory]
@@ -105,7 +108,6 @@ namespace RalraTra.Suite.Tests
         {
             SetTool(FrameHostType.FloorFrame, StructuralMaterialType.Wood);
             Assert.Equal("FloorDoorFraming_Header", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("DoorFraming", StudType.TopSupportHeaderStud));
-            SetTool(FrameHostType.WallFrame, StructuralMaterialType.Wood);
         }
 
         [Fact]
@@ -137,7 +139,6 @@ namespace RalraTra.Suite.Tests
         {
         }
 
-        // J18
         [Fact]
         public void SmartAssembliesTree_TabPicturesFollowSettings()
         {
@@ -164,7 +165,6 @@ namespace RalraTra.Suite.Tests
             Assert.EndsWith(@"\JointDimensionsJ.png", split.TabInnerImage);
         }
 
-        // J19
         [Theory]
         [InlineData(FrameHostType.WallFrame, StructuralMaterialType.Wood, @"Images\Tabs\CNC\")]
         [InlineData(FrameHostType.WallFrame, StructuralMaterialType.Steel, @"ImagesM\Tabs\CNC\")]
@@ -187,7 +187,6 @@ namespace RalraTra.Suite.Tests
             tab.MouseLeaveCommand.Execute(null);
             Assert.Equal(path + "_2D.png", tab.TabInnerImage);
             Assert.Equal(path + "_3D.png", tab.TabOutterImage);
-            SetTool(FrameHostType.WallFrame, StructuralMaterialType.Wood);
         }
 
         [Fact]
