@@ -103,10 +103,14 @@ namespace RalraTra.Suite.Tests
             var next = new ProfileSegment { Line = Line.CreateBound(XYZ.Zero, XYZ.BasisX) };
             setter.CurrentIsPerpendicularSetNext(vertical, next);
             setter.CurrentIsPerpendicularSetNext(flat, flat);
-            setter.NextIsPerpendicularSetCurrent(vertical, next);
+            setter.NextIsPerpendicularSetCurrent(next, vertical);
+            setter.NextIsPerpendicularSetCurrent(flat, flat);
             Assert.True(next.IsEndLeft);
             Assert.True(flat.IsTConnectionStart);
-            Assert.True(vertical.IsEndRight);
+            Assert.True(next.IsEndRight);
+            Assert.False(next.IsTConnectionEnd);
+            Assert.True(flat.IsTConnectionEnd);
+            Assert.False(flat.IsEndRight);
         }
 
         [Fact]

@@ -107,7 +107,9 @@ namespace RalraTra.Suite.Tests
         public void TreeNodesInfo_GetPreviewImage_WoodFloorGetsFloorPrefix()
         {
             SetTool(FrameHostType.FloorFrame, StructuralMaterialType.Wood);
-            Assert.Equal("FloorDoorFraming_Header", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("DoorFraming", StudType.TopSupportHeaderStud));
+            var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+            Assert.Equal("FloorDoorFraming_Header", floor.GetPreviewImage("DoorFraming", StudType.TopSupportHeaderStud));
+            Assert.Equal("FloorOpeningFrame", floor.GetPreviewImage("WindowFraming", StudType.VerticalStud));
         }
 
         [Fact]

@@ -11,13 +11,13 @@ namespace RalraTra.Revit.Documentation
 		public static InstalledPackageBase InstalledPackage;
 
 		/// <summary>
-		/// Loads the product definition, then the installed package matched against the location of
-		/// the executing assembly. Either step returning null throws, so a successful
-		/// initialisation guarantees both fields are set.
+		/// Loads the product definition holding this component, then the installed package matched
+		/// against the location of the executing assembly. Either step returning null throws, so a
+		/// successful initialisation guarantees both fields are set.
 		/// </summary>
 		static CurrentPackage()
 		{
-			Package = Package.Load();
+			Package = Package.Load(CurrentComponentId.Id);
 			if (Package == null)
 			{
 				throw new Exception("Failed to load product information for software '" + CurrentComponentId.Id + "')");

@@ -61,8 +61,11 @@ namespace Ac.Products
         /// <summary>The folder the definition was read from: where the product is installed.</summary>
         public string Folder { get; }
 
-        /// <summary>Reads the definition beside the assembly; null when there is none.</summary>
-        public static Package Load()
+        /// <summary>
+        /// Reads the definition beside the assembly; null when there is none or it does not hold
+        /// the component.
+        /// </summary>
+        public static Package Load(string componentId)
         {
             string folder = Path.GetDirectoryName(typeof(Package).Assembly.Location);
             string file = Path.Combine(folder, DefinitionFileName);
@@ -73,7 +76,8 @@ namespace Ac.Products
             XmlElement root = xml.DocumentElement;
             var components = root.GetElementsByTagName("Component").Cast<XmlElement>()
                 .Select(c => new Component(new ItemDefinition(c.GetAttribute("Id")), c.GetAttribute("Assembly")));
-            return new Package(new ItemDefinition(root.GetAttribute("Id")), new Components(components), folder);
+            var package = new Package(new ItemDefinition(root.GetAttribute("Id")), new Components(components), folder);
+            return package.Components.GetComponent(componentId) == null ? null : package;
         }
     }
 

@@ -94,7 +94,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms
             {
             }
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
 
 
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;

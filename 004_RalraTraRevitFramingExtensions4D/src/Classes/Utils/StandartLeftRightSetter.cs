@@ -44,9 +44,9 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
         {
             if (setLeftRightInPerpendicularJoins)
             {
-                // The test is inverted here: a non-90-degree pitch on the next segment marks the
-                // current as a right end, a 90-degree one as a T-connection end.
-                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                // A 90-degree pitch on the next segment marks the current as a right end; otherwise
+                // the current ends a T-connection.
+                if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                 {
                     current.IsEndRight = true;
                     return;

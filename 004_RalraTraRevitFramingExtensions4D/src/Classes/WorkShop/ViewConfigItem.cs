@@ -60,7 +60,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                 }
             }
-            catch { }
+            catch { return false; }
             return true;
         }
     }

@@ -39,11 +39,18 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Nogging
                     if (_frame.VerticalFreeNoggingManager.Settings.Settings is VerticalFreeNogingInfo setts)
                     {
                         var settings = setts.Settings;
-                        // Forces built-in-place openings into the collected lines; this writes to
-                        // the settings object held by the frame's manager, so the flag stays false
-                        // for later users of those settings.
+                        // Forces built-in-place openings into the collected lines of this call
+                        // only; the user's choice on the manager's settings is put back after it.
+                        var dontTakeBuildInPlace = settings.OpeningSettings.DontTakeBuildInPlace;
                         settings.OpeningSettings.DontTakeBuildInPlace = false;
-                        res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, settings, true);
+                        try
+                        {
+                            res = TotalFrameUtils.GetVerticalLinesAndBeams(mainFrame, _frameHost.Document, null, settings, true);
+                        }
+                        finally
+                        {
+                            settings.OpeningSettings.DontTakeBuildInPlace = dontTakeBuildInPlace;
+                        }
                     }
 
                 }

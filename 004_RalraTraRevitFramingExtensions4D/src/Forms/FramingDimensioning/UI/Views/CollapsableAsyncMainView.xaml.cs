@@ -145,7 +145,9 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
                 var xamlImage = ((Button)sender).Content as XamlImage;
                 xamlImage.SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
-                // The title is cleared while collapsed because the strip is too narrow to show it.
+                // The title is cleared while collapsed because the strip is too narrow to show it;
+                // without a title passed in, the one shown now comes back on expanding.
+                _title ??= Title;
                 Title = "";
             }
         }
