@@ -28,7 +28,7 @@ namespace RalraTra.Wpf.Styles
             }
             Application.Current.Resources.MergedDictionaries.Add(new ResourceDictionary
             {
-                Source = new Uri("/RalraTra.Suite;component/011_RalraTraWpfStyles/src/Styles.xaml", UriKind.Relative)
+                Source = new Uri("/RalraTra.Suite;component/Wpf/Styles/Styles.xaml", UriKind.Relative)
             });
         }
     }
