@@ -13,8 +13,7 @@ namespace RalraTra.SmartBrowser.Mui
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]      
 		public static string GetString(string mlCode, string defaultValue = "")
 		{
-            string s = Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
-            return s;
+            return Localization.GetString(Assembly.GetExecutingAssembly(), mlCode, defaultValue);
 		}
 		public static void SetControlsText(Control container)
 		{
