@@ -15,7 +15,7 @@ namespace RalraTra.Revit.SmartDimensions.Forms {
         internal void GetWallEndsOrConnectingWallsOuterFaces(Wall theOneWall, List<Wall> joinedWalls, DimensionedElement dimTheOneWall, ref List<DimensionedElement> dimensionElements, Line myLine, XYZ oneStart, XYZ oneEnd, List<Wall> masterWalls) {
             foreach (XYZ end in new[] { oneStart, oneEnd }) {
                 Wall joined = joinedWalls.FirstOrDefault(w => w.Location.Distance(end) < JoinTolerance);
-                dimensionElements.Add(new DimensionedElement((Element)joined ?? theOneWall, end));
+                dimensionElements.Add(new DimensionedElement(joined ?? theOneWall, end));
             }
         }
     }
