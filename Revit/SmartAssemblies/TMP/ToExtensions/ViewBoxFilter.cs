@@ -9,12 +9,12 @@ namespace RalraTra.Revit.SmartAssemblies.TMP.ToExtensions
     {
         private readonly List<ElementId> _visibleIds;
 
-        public ViewBoxFilter(View v)
+        public ViewBoxFilter(View view)
         {
             try
             {
                 // Holds ids of the non-type elements the view-scoped collector returns.
-                _visibleIds = new FilteredElementCollector(v.Document, v.Id)
+                _visibleIds = new FilteredElementCollector(view.Document, view.Id)
                     .WhereElementIsNotElementType()
                     .ToElementIds().ToList();
             }

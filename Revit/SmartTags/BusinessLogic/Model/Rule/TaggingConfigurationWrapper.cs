@@ -12,7 +12,7 @@ namespace RalraTra.Revit.SmartTags.BusinessLogic.Model.Rule
 
     public class TaggingConfigurationWrapper : ModelWrapper<RalraTra.Revit.FramingExtensions4D.Classes.WorkShop.SmartTags.TaggingConfiguration>
     {
-        public TaggingConfigurationWrapper(FramingExtensions4D.Classes.WorkShop.SmartTags.TaggingConfiguration m) : base(m)
+        public TaggingConfigurationWrapper(FramingExtensions4D.Classes.WorkShop.SmartTags.TaggingConfiguration model) : base(model)
         {
         }
         /// <summary>
