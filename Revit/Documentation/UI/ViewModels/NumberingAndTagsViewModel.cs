@@ -276,9 +276,9 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
         {
             _framingSettingsPathsInjectorCLT.SetSmartViewsToolSettingsPath();
             SmartTags.SmartTagsInitializer.PrepareSmartTags(uiApp, false);
-            var tmp = new cTagsConfiguration();
-            tmp.SetActionExecutor( _actionExecutor );
-            tmp.StartExecute( uiApp );
+            var tagsConfiguration = new cTagsConfiguration();
+            tagsConfiguration.SetActionExecutor( _actionExecutor );
+            tagsConfiguration.StartExecute( uiApp );
         }
         public void ChangeUpdateTagsinView(UIApplication uiApp )
         {
