@@ -123,10 +123,10 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
 
 
 
-            string swingDirection = "/RalraTra.Revit.Documentation;component/Resources/ToolTipsImages/Swing_Direction.png";
+            string swingDirectionPath = "/RalraTra.Revit.Documentation;component/Resources/ToolTipsImages/Swing_Direction.png";
             if ( CurrentPackage.InstalledPackage.Language == "ru" )
             {
-                swingDirection = "/RalraTra.Revit.Documentation;component/Resources/ToolTipsImages/Swing_DirectionRU.png";
+                swingDirectionPath = "/RalraTra.Revit.Documentation;component/Resources/ToolTipsImages/Swing_DirectionRU.png";
             }
 
             // 8
@@ -134,7 +134,7 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
                 new CustomTooltip(toolhead: Localization.GetString("AutoFillDoorSwingDirection"),
                     contentDescription: Localization.GetString("AutoFillDoorSwingDirectionTooltip"),
                     boldDescription: Localization.GetString("AutoFillDoorSwingDirectionTooltipLong"),
-                    imagePath: swingDirection),
+                    imagePath: swingDirectionPath),
                     "pack://application:,,,/RalraTra.Revit.Documentation;component/Resources/Icons/5NumberingAndTags/8._Auto-fill_Door_Swing_Direction16.png",
                     "16" );
 
