@@ -115,8 +115,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new UpdateDimensionsInView(_smartDimensionsConfigurationPath);
-            m.Start(uiApp);
+            var command = new UpdateDimensionsInView(_smartDimensionsConfigurationPath);
+            command.Start(uiApp);
         }
         public void DeleteDimensionsInView(UIApplication uiApp)
         {
@@ -126,8 +126,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new DeleteDimensionsInView(_smartDimensionsConfigurationPath);
-            m.Start(uiApp);
+            var command = new DeleteDimensionsInView(_smartDimensionsConfigurationPath);
+            command.Start(uiApp);
         }
 
         public void ModifyDimensions(UIApplication uiApp)
@@ -138,9 +138,9 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new ModifyDimensions(_smartDimensionsConfigurationPath);
-            m.SetActionExecutor(_actionExecutor);
-            m.Start(uiApp);
+            var command = new ModifyDimensions(_smartDimensionsConfigurationPath);
+            command.SetActionExecutor(_actionExecutor);
+            command.Start(uiApp);
         }
         public void DimensionSelectedElements(UIApplication uiApp)
         {
@@ -160,8 +160,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new UpdateDimensions(_smartDimensionsConfigurationPath);
-            m.Start(uiApp);
+            var command = new UpdateDimensions(_smartDimensionsConfigurationPath);
+            command.Start(uiApp);
         }
         public void DeleteDimensions(UIApplication uiApp)
         {
@@ -170,8 +170,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             var pathToFolder = ConfigurationRepositoryPathUtils.GetPathToCommonToolFolder();
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
-            var m = new DeleteDimensions();
-            m.Start(uiApp);
+            var command = new DeleteDimensions();
+            command.Start(uiApp);
         }
         public void DimensionElement(UIApplication uiApp)
         {
@@ -181,8 +181,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new DimensionElement(_smartDimensionsConfigurationPath);
-            m.Start(uiApp);
+            var command = new DimensionElement(_smartDimensionsConfigurationPath);
+            command.Start(uiApp);
         }
         public void DimensionsConfiguration(UIApplication uiApp)
         {
@@ -192,8 +192,8 @@ namespace RalraTra.Revit.Documentation.UI.ViewModels
             SmartDimensionsCompositeRoot.InitSmartDimensions(uiApp, pathToFolder);
 
             _smartDimensionsConfigurationPath = SmartViewsGenerate.GetSmartDimensionsAppSettingsPath(false);
-            var m = new OpenElementConfiguration(_smartDimensionsConfigurationPath);
-            m.Start(uiApp);
+            var command = new OpenElementConfiguration(_smartDimensionsConfigurationPath);
+            command.Start(uiApp);
         }
     }
 }
