@@ -155,21 +155,21 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 if (param != null)
                 {
-                    var temp = param as UiGroupCaption;
-                    if (temp != null)
+                    var groupCaption = param as UiGroupCaption;
+                    if (groupCaption != null)
                     {
-                        if (!string.IsNullOrWhiteSpace(temp.DisplayImage))
+                        if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImage))
                         {
-                            SetPrimaryImage(temp.DisplayImage);
+                            SetPrimaryImage(groupCaption.DisplayImage);
                         }
                         else
                         {
                             SetPrimaryImage("");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(temp.DisplayImageSecondary))
+                        if (!string.IsNullOrWhiteSpace(groupCaption.DisplayImageSecondary))
                         {
-                            SetSecondaryImage(temp.DisplayImageSecondary);
+                            SetSecondaryImage(groupCaption.DisplayImageSecondary);
                         }
                         else
                         {
