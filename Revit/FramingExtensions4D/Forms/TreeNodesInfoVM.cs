@@ -467,36 +467,36 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms
 			// Any non-wall host other than RoofFrame uses the floor folders.
 			if (ft != FrameHostType.WallFrame)
 			{
-				string text = "Floor";
+				string hostPrefix = "Floor";
 				if (ft == FrameHostType.RoofFrame)
 				{
-					text = "Roof";
+					hostPrefix = "Roof";
 				}
 				// For example, RoofFrame gives ...\Tree\Roof_Flooring\Common_Settings.png.
-				siding.CommonSettings.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				siding.CommonSettings.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 				siding.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
-				siding.WallFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Wall_Framing.png";
-				siding.WindowFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Window_Framing.png";
+				siding.WallFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Wall_Framing.png";
+				siding.WindowFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Window_Framing.png";
 				siding.WindowFraming.PreviewResourceImage = "LogOpeningFrame";
-				siding.DoorFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Door_Framing.png";
+				siding.DoorFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Door_Framing.png";
 				siding.DoorFraming.PreviewResourceImage = "LogOpeningFrame";
-				siding.OpeningFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Opening_Framing.png";
+				siding.OpeningFraming.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Opening_Framing.png";
 				siding.OpeningFraming.PreviewResourceImage = "LogOpeningFrame";
-				siding.LConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\L_Connections.png";
-				siding.TConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\T_Connections.png";
-				siding.FConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Free_End_Connection.png";
-				siding.VConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\V_Connections.png";
-				siding.Ridge.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Ridge.png";
+				siding.LConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\L_Connections.png";
+				siding.TConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\T_Connections.png";
+				siding.FConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Free_End_Connection.png";
+				siding.VConnection.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\V_Connections.png";
+				siding.Ridge.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Ridge.png";
 				siding.Nogging.PreviewResourceImage = "LogOpeningFrame";
-				siding.Nogging.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				siding.Nogging.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 				siding.Nogging2.PreviewResourceImage = "LogOpeningFrame";
-				siding.Nogging2.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Common_Settings.png";
+				siding.Nogging2.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Common_Settings.png";
 				siding.VerticalNogging.PreviewResourceImage = "LogOpeningFrame";
-				siding.VerticalNogging.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\FLFlooring.png";
+				siding.VerticalNogging.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\FLFlooring.png";
 				// A fixed caption rather than a localization key, so it reads the same in every
 				// language.
 				siding.Nogging2.DisplayName = "Flooring";
-				siding.Brace.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "_Flooring\\Bracing.png";
+				siding.Brace.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "_Flooring\\Bracing.png";
 
 				siding.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
@@ -517,9 +517,9 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms
 				siding.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring");
 				// These three icons come from the plain frame folders, such as
 				// FloorFrame\AddVer.png, not from the flooring folder.
-				siding.VerAdditionalElements.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\AddVer.png";
-				siding.HorAdditionalElements.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\AddHor.png";
-				siding.CutOpenings.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + text + "Frame\\CutOpenings.png";
+				siding.VerAdditionalElements.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddVer.png";
+				siding.HorAdditionalElements.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\AddHor.png";
+				siding.CutOpenings.ResourceImage = "pack://application:,,,/RalraTra.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostPrefix + "Frame\\CutOpenings.png";
 			}
 			else
 			{
