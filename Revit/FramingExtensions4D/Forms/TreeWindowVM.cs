@@ -103,10 +103,10 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms
             // the previews.
             _sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed;
-            TestInit();
+            InitTreeNodes();
         }
 
-        void TestInit()
+        void InitTreeNodes()
         {
             ////Main Element Geometry ----------------------------------------------
             var CommonDimensioningInView = new CommonDimensioningInViewTabProvider();
