@@ -956,7 +956,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Forms
                                 return prPath + "WallFraming_Vertical_Stud";
                             case StudType.WallEndFEnd:
                             default:
-                                return prPath + $"OpeningFrame";
+                                return prPath + "OpeningFrame";
                         }
                 }
             }
