@@ -19,32 +19,32 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        var _n = name;
+                        var candidateName = name;
 
-                        var _nn = _n;
+                        var baseName = candidateName;
                         // Trailing digits are stripped to get a base for numbered variants, e.g.
                         // "Section12" becomes "Section", then "Section 1", "Section 2".
-                        for (; _nn.Length > 0 && Char.IsDigit(_nn[_nn.Length - 1]); _nn = _nn.Substring(0, _nn.Length - 1)) { }
+                        for (; baseName.Length > 0 && Char.IsDigit(baseName[baseName.Length - 1]); baseName = baseName.Substring(0, baseName.Length - 1)) { }
 
                         // At most 50 names are tried.
                         for (int i = 1; i <= 50; i++) // на всякий случай, +/- бесконечный цикл...
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + _n);
-                                if (view.GetViewName() == viewNamePrefix + _n) break;
+                                view.SetViewName(viewNamePrefix + candidateName);
+                                if (view.GetViewName() == viewNamePrefix + candidateName) break;
                                 else
                                 {
-                                    if (_nn.Length > 0 && _nn[_nn.Length - 1] != ' ')
-                                        _nn += ' ';
-                                    _n = _nn + i;
+                                    if (baseName.Length > 0 && baseName[baseName.Length - 1] != ' ')
+                                        baseName += ' ';
+                                    candidateName = baseName + i;
                                 }
                             }
                             catch
                             {
                                 // After an exception the number is appended straight onto the
                                 // original name with no space, e.g. "Plan" becomes "Plan1".
-                                _n = name + i;
+                                candidateName = name + i;
                             }
                         }
                     }
