@@ -15,11 +15,11 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Host {
 
 		public static CompoundStructureLayerInfo GetPartLayer(FramingHost frameHost, Part part) {
 			try {
-				var temp = frameHost.ParentHost.GetAllLayers().BindLayersWithParts(new List<Part> { part }, frameHost.Fv.BottomToTop);
-				if (temp != null && temp.Any()) {
+				var layersWithParts = frameHost.ParentHost.GetAllLayers().BindLayersWithParts(new List<Part> { part }, frameHost.Fv.BottomToTop);
+				if (layersWithParts != null && layersWithParts.Any()) {
 					// Takes the first layer bound to at least one part; if none has a part, Find
 					// yields null and the access throws, caught below.
-					return temp.Find(x => x.Item2.Any()).Item1;
+					return layersWithParts.Find(x => x.Item2.Any()).Item1;
 				}
 			} catch { }
 			return null;
