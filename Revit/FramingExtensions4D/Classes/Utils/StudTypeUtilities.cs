@@ -12,12 +12,12 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
         /// "enumStudTypeKingStudSidingSteel"), then for the stud type alone; "King Stud" when
         /// neither has a text.
         /// </summary>
-        public static string GetEnumName(StudType studType, ConfigurationType ct, StructuralMaterialType mt, string tabTag)
+        public static string GetEnumName(StudType studType, ConfigurationType configurationType, StructuralMaterialType materialType, string tabTag)
         {
             string key = "enumStudType" + studType;
             string plain = Regex.Replace(studType.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
             string text = FramingLocalizationUtils.GetString(key, plain);
-            string specificKey = key + (ct == ConfigurationType.Wood ? "" : ct.ToString()) + (mt == StructuralMaterialType.Steel ? "Steel" : "");
+            string specificKey = key + (configurationType == ConfigurationType.Wood ? "" : configurationType.ToString()) + (materialType == StructuralMaterialType.Steel ? "Steel" : "");
             return specificKey == key ? text : FramingLocalizationUtils.GetString(specificKey, text);
         }
     }
