@@ -22,8 +22,8 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Nogging
             string segmentUid,
             FamilyInstance segmentBeam,
             double gap,
-            StudType typeOStud = StudType.INVALID,
-            ItemInJoinVm item = null) : base(segmentLine, segmentUid, segmentBeam, typeOStud)
+            StudType typeOfStud = StudType.INVALID,
+            ItemInJoinVm item = null) : base(segmentLine, segmentUid, segmentBeam, typeOfStud)
         {
             CustomItemRepresentingBeam = item;
             Gap = gap;
