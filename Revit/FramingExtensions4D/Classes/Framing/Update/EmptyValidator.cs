@@ -5,6 +5,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Update
     /// </summary>
     public class EmptyValidator : IOpeningCurveValidator
     {
-        public bool IsCurveValidForFrame(Autodesk.Revit.DB.Curve c) => true;
+        public bool IsCurveValidForFrame(Autodesk.Revit.DB.Curve curve) => true;
     }
 }

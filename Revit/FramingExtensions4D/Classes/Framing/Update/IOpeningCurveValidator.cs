@@ -2,6 +2,6 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Update
 {
     public interface IOpeningCurveValidator
     {
-        bool IsCurveValidForFrame(Autodesk.Revit.DB.Curve c);
+        bool IsCurveValidForFrame(Autodesk.Revit.DB.Curve curve);
     }
 }
