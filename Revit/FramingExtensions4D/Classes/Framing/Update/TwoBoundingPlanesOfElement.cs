@@ -33,10 +33,10 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Framing.Update
         /// Side1 and Side2 follow argument order; nothing here checks that the two faces are
         /// opposite or parallel, or that either is non-null.
         /// </summary>
-        public TwoBoundingPlanesOfElement(PlannarFaceData pfd1, PlannarFaceData pfd2)
+        public TwoBoundingPlanesOfElement(PlannarFaceData side1, PlannarFaceData side2)
         {
-            Side1 = pfd1;
-            Side2 = pfd2;
+            Side1 = side1;
+            Side2 = side2;
         }
 
     }
