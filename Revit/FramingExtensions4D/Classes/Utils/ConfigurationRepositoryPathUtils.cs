@@ -17,7 +17,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
             // Passing null uses the app-domain value, which itself defaults to an empty string
             // when the key is missing. An explicit empty string is passed through as is and is not
             // replaced.
-            configDirectoryPath = configDirectoryPath ?? ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsALNEVAN.SpecialFolderForUserSpecificFiles", ""); ;
+            configDirectoryPath = configDirectoryPath ?? ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsALNEVAN.SpecialFolderForUserSpecificFiles", "");
             string initialPersonalPath = GetPathToCommonToolFolderNotChanging();
 
             return new ConfigurePathsShower()
@@ -31,7 +31,7 @@ namespace RalraTra.Revit.FramingExtensions4D.Classes.Utils
 
         public static bool ConfigurePath(string formTitle, string formSubtitle = null, string configDirectoryPath = null)
         {
-            configDirectoryPath = configDirectoryPath ?? ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsALNEVAN.SpecialFolderForUserSpecificFiles", ""); ;
+            configDirectoryPath = configDirectoryPath ?? ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsALNEVAN.SpecialFolderForUserSpecificFiles", "");
             string initialPersonalPath = GetPathToCommonToolFolderNotChanging();
 
             var dialogResult = new ConfigurePathsShower()
